@@ -1,0 +1,10 @@
+namespace CustomChecks
+{
+    public enum InstallerRequestType
+    {
+        BeforeInstall,
+        Install,
+        AfterInstall,
+        UnInstall
+    }
+}
