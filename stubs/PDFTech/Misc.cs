@@ -1,0 +1,98 @@
+// Replacement of the vendor's PDFTechLib (not available): written from its callers; hands the PDF work on to PDFsharp.
+// Images, page numbering, layers, XMP metadata and the PDF/A check: data objects; drawing and writing them
+// is a later issue (the methods that use them throw for now).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace PDFTech
+{
+    public class PDFImage
+    {
+        internal readonly string FileName;
+
+        public PDFImage(string fileName) { FileName = fileName; }
+
+        public ImageCompressionType Compression { get; set; }
+        public bool KeepAspectRatio { get; set; }
+        public int Width { get; set; }
+        public int Height { get; set; }
+        // Transparency in percent (0 = opaque), angle in degrees.
+        public double Transparency { get; set; }
+        public double Angle { get; set; }
+    }
+
+    public class PageNumberingRange
+    {
+        internal PageNumberingRange() { }
+
+        public string PageNumberPrefix { get; set; }
+        public string PageNumberSuffix { get; set; }
+        public NumberingStyle NumberingStyle { get; set; }
+        public string FontFace { get; set; }
+        public double FontSize { get; set; }
+        public Color FillColor { get; set; }
+        public VertJust VerticalAlign { get; set; }
+        public HorJust HorizontalAlign { get; set; }
+        public double VerticalOffset { get; set; }
+        public double HorizontalOffset { get; set; }
+    }
+
+    public class PDFLayer
+    {
+        internal readonly string Name;
+
+        internal PDFLayer(string name)
+        {
+            Name = name;
+            Layers = new PDFLayerCollection();
+        }
+
+        public PDFLayerCollection Layers { get; private set; }
+    }
+
+    public class PDFLayerCollection
+    {
+        internal readonly List<PDFLayer> Items = new List<PDFLayer>();
+
+        internal PDFLayerCollection() { }
+
+        public PDFLayer Add(string name)
+        {
+            var layer = new PDFLayer(name);
+            Items.Add(layer);
+            return layer;
+        }
+    }
+
+    public class PDFMetaDataSchema
+    {
+        internal PDFMetaDataSchema() { Properties = new Hashtable(); }
+
+        public Hashtable Properties { get; private set; }
+        public string Name { get; set; }
+        public bool StoreSchemaInDocInfo { get; set; }
+    }
+
+    // Opens an existing PDF to inspect it.
+    public class PDFOperation
+    {
+        public PDFOperation(string fileName, string password)
+        {
+            throw new NotImplementedException("PDF/A check");
+        }
+
+        public string Error { get; private set; }
+
+        public bool IsContainingPDFALabel()
+        {
+            throw new NotImplementedException("PDF/A check");
+        }
+
+        public void Close()
+        {
+            throw new NotImplementedException("PDF/A check");
+        }
+    }
+}
