@@ -15,9 +15,9 @@ namespace TormeDor
         {
 
             PDFCreationOptions options = new PDFCreationOptions();
-            options.TemplateFileName = "..\\Resources\\PDFTechLH.pdf";
+            options.TemplateFileName = "../Resources/PDFTechLH.pdf";
             options.TemplatePageNumber = 1;
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\Signed.pdf", options);
+            PDFDocument doc = new PDFDocument("../Output PDFs/Signed.pdf", options);
 
            //  Display the PDF doc for viewing when it is generated.
             doc.AutoLaunch = true;
@@ -43,7 +43,7 @@ namespace TormeDor
 
            // Retrieve a certificate from a PFX      
 
-            X509Certificate2 cert = new X509Certificate2("..\\Resources\\MessageSigner.pfx", "<pfx-password>");
+            X509Certificate2 cert = new X509Certificate2("../Resources/MessageSigner.pfx", "<pfx-password>");
             
            // Create the signature in the specified page and at the specified position
 

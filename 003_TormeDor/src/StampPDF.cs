@@ -10,12 +10,12 @@ namespace TormeDor
         {
 
 
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\stamps.pdf");
+            PDFDocument doc = new PDFDocument("../Output PDFs/stamps.pdf");
             // Display the PDF doc for viewing when it is generated.
             doc.AutoLaunch = true;
 
             doc.Pages.Delete(doc.CurrentPage);
-            doc.LoadPdf("..\\Resources\\taggedText.pdf", "");
+            doc.LoadPdf("../Resources/taggedText.pdf", "");
 
             doc.PageHeader.SetTextAlignment(TextAlign.LINE_ALIGN_LEFT);
             doc.PageHeader.AddText("Stamp Sample");

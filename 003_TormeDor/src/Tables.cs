@@ -27,7 +27,7 @@ namespace TormeDor
 			PDFCreationOptions options = new PDFCreationOptions();
 			options.SetMargin(30,70,30,70);
             options.ComplianceStandard = PDFStandards.PDF_A1;
-			PDFDocument doc = new PDFDocument("..\\Output PDFs\\Tables.pdf",options);
+			PDFDocument doc = new PDFDocument("../Output PDFs/Tables.pdf",options);
 			// Display the PDF doc for viewing when it is generated.
 			doc.AutoLaunch = true;
 
@@ -194,10 +194,10 @@ namespace TormeDor
 
 
             OleDbConnection myConnection = new OleDbConnection("Provider=MSDAOSP;Data Source=MSXML2.DSOControl;");
-            OleDbCommand myCommand1 = new OleDbCommand(appPath+"\\Resources\\customer.xml", myConnection);
-            OleDbCommand myCommand2 = new OleDbCommand(appPath+"\\Resources\\orders.xml", myConnection);
-            OleDbCommand myCommand3 = new OleDbCommand(appPath + "\\Resources\\ITEMS.xml", myConnection);
-            OleDbCommand myCommand4 = new OleDbCommand(appPath + "\\Resources\\parts.xml", myConnection);
+            OleDbCommand myCommand1 = new OleDbCommand(appPath+"/Resources/customer.xml", myConnection);
+            OleDbCommand myCommand2 = new OleDbCommand(appPath+"/Resources/orders.xml", myConnection);
+            OleDbCommand myCommand3 = new OleDbCommand(appPath + "/Resources/ITEMS.xml", myConnection);
+            OleDbCommand myCommand4 = new OleDbCommand(appPath + "/Resources/parts.xml", myConnection);
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter();
             dataset = new DataSet();
 

@@ -13,17 +13,17 @@ namespace TormeDor
 		
 
 			PDFCreationOptions options = new PDFCreationOptions();
-			options.TemplateFileName = "..\\Resources\\PDFTechLH.pdf";
+			options.TemplateFileName = "../Resources/PDFTechLH.pdf";
 			options.TemplatePageNumber = 1;
 			options.SetMargin(105,200,105,133); // to fit between logo and footer borders
-			PDFDocument doc = new PDFDocument("..\\Output PDFs\\Templates.pdf",options);
+			PDFDocument doc = new PDFDocument("../Output PDFs/Templates.pdf",options);
 
  
 			doc.AutoLaunch = true;
 			 
 
 			doc.CurrentPage.Body.SetTextAlignment(TextAlign.LINE_ALIGN_CENTER);
-			doc.CurrentPage.Body.AddText(System.IO.File.ReadAllText(@"..\Resources\short-lorem.txt"));
+			doc.CurrentPage.Body.AddText(System.IO.File.ReadAllText(@"../Resources/short-lorem.txt"));
 		
 			if(!doc.Save()) MessageBox.Show(doc.Error);
         }

@@ -14,7 +14,7 @@ namespace TormeDor
             options.PageSize = PDFPageSize.PS_LEGAL;
             options.SetMargin(0, 0, 0, 0);
             options.ComplianceStandard = PDFStandards.PDF_A1;
-			PDFDocument doc = new PDFDocument("..\\Output PDFs\\TextBoxes.pdf", options);
+			PDFDocument doc = new PDFDocument("../Output PDFs/TextBoxes.pdf", options);
  
 			doc.AutoLaunch = true;
 			 

@@ -13,7 +13,7 @@ namespace TormeDor
 			PDFCreationOptions options = new PDFCreationOptions();
             options.SetMargin(00, 0, 0, 0);
             options.ComplianceStandard = PDFStandards.PDF_A1;
-			PDFDocument doc = new PDFDocument("..\\Output PDFs\\TextLines.pdf", options);
+			PDFDocument doc = new PDFDocument("../Output PDFs/TextLines.pdf", options);
 
 
             doc.CurrentPage.Body.SetCursorPos(50);

@@ -15,7 +15,7 @@ namespace TormeDor
             options.LeftMargin = 30;
             options.BottomMargin = 0;
 
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\Tiff2Pdf.pdf", options);
+            PDFDocument doc = new PDFDocument("../Output PDFs/Tiff2Pdf.pdf", options);
             doc.PageHeader.SetTextAlignment(TextAlign.LINE_ALIGN_LEFT);
             doc.PageHeader.SetActiveFont("Arial",PDFFontStyles.FONTSTYLE_BOLD,16);
             doc.PageHeader.AddText("Scanned Document");
@@ -23,7 +23,7 @@ namespace TormeDor
             doc.AutoLaunch = true;
 
             // convert tif to PDF
-            doc.TiffToPDF("..\\Resources\\Document.tif");
+            doc.TiffToPDF("../Resources/Document.tif");
 
             // after adding all the information to the PDFDocument object, save it
             if (!doc.Save()) MessageBox.Show(doc.Error);

@@ -14,7 +14,7 @@ namespace TormeDor
             PDFCreationOptions options = new PDFCreationOptions();
             options.Watermark.SetText("Approved");
 
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\Watermarks.pdf",options);
+            PDFDocument doc = new PDFDocument("../Output PDFs/Watermarks.pdf",options);
            
            
 
@@ -28,7 +28,7 @@ namespace TormeDor
             doc.AutoLaunch = true;
             doc.DocumentInfo.Title = "Demo [Watermarks]";
 
-            doc.CurrentPage.Body.AddText(System.IO.File.ReadAllText(@"..\Resources\short-lorem.txt"));
+            doc.CurrentPage.Body.AddText(System.IO.File.ReadAllText(@"../Resources/short-lorem.txt"));
 
         	if(!doc.Save()) MessageBox.Show(doc.Error);
         }

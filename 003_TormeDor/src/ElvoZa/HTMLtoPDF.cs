@@ -16,7 +16,7 @@ namespace TormeDor
             PDFCreationOptions opts = new PDFCreationOptions();
             opts.BottomMargin = 120;
 
-            doc = new PDFDocument("..\\Output PDFs\\HTMLtoPDF.pdf", opts);
+            doc = new PDFDocument("../Output PDFs/HTMLtoPDF.pdf", opts);
 
             doc.PageFooter.Shapes.DrawLine(new PDFPen());
             doc.PageFooter.AddText("HTML to PDF sample.");
@@ -40,7 +40,7 @@ namespace TormeDor
 
             DirectoryInfo root = new DirectoryInfo(Environment.CurrentDirectory);
             string appPath = root.Parent.FullName;
-            doc.ImportHTML(appPath + "\\Resources\\alice in wonderland\\alice.htm");
+            doc.ImportHTML(appPath + "/Resources/alice in wonderland/alice.htm");
 
             progress.Close();
             Application.DoEvents();

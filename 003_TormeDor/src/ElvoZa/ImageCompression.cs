@@ -8,10 +8,10 @@ namespace TormeDor
     {
         public static void CreatePDF()
         {
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\ImageCompression.pdf");
+            PDFDocument doc = new PDFDocument("../Output PDFs/ImageCompression.pdf");
             doc.AutoLaunch = true;
 
-            PDFImage image = new PDFImage("..\\Resources\\Document.JPG");
+            PDFImage image = new PDFImage("../Resources/Document.JPG");
             image.Compression = ImageCompressionType.FLATE;
             doc.CurrentPage.Body.SetTextAlignment(TextAlign.Left);
             doc.CurrentPage.Body.AddText("FLATE COMPRESSION");
@@ -20,7 +20,7 @@ namespace TormeDor
             doc.CurrentPage.Body.AddImage(image);
 
             doc.NewPage();
-            image = new PDFImage("..\\Resources\\Document.JPG");
+            image = new PDFImage("../Resources/Document.JPG");
             image.Compression = ImageCompressionType.CCITT3;
             doc.CurrentPage.Body.AddText("CCITT3 COMPRESSION");
             doc.CurrentPage.Body.Shapes.DrawLine(new PDFPen());
@@ -28,7 +28,7 @@ namespace TormeDor
             doc.CurrentPage.Body.AddImage(image);
 
             doc.NewPage();
-            image = new PDFImage("..\\Resources\\Document.JPG");
+            image = new PDFImage("../Resources/Document.JPG");
             image.Compression = ImageCompressionType.CCITT32D;
             doc.CurrentPage.Body.AddText("CCITT32D COMPRESSION");
             doc.CurrentPage.Body.Shapes.DrawLine(new PDFPen());
@@ -36,7 +36,7 @@ namespace TormeDor
             doc.CurrentPage.Body.AddImage(image);
 
             doc.NewPage();
-            image = new PDFImage("..\\Resources\\Document.JPG");
+            image = new PDFImage("../Resources/Document.JPG");
             image.Compression = ImageCompressionType.CCITT4;
             doc.CurrentPage.Body.AddText("CCITT4 COMPRESSION");
             doc.CurrentPage.Body.Shapes.DrawLine(new PDFPen());
@@ -44,7 +44,7 @@ namespace TormeDor
             doc.CurrentPage.Body.AddImage(image);
 
             doc.NewPage();
-            image = new PDFImage("..\\Resources\\Document.JPG");
+            image = new PDFImage("../Resources/Document.JPG");
             image.Compression = ImageCompressionType.JPEG;
             doc.CurrentPage.Body.AddText("JPEG COMPRESSION");
             doc.CurrentPage.Body.Shapes.DrawLine(new PDFPen());

@@ -9,7 +9,7 @@ namespace TormeDor
     {
         public static void CreatePDF()
         {
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\Links.pdf");
+            PDFDocument doc = new PDFDocument("../Output PDFs/Links.pdf");
             doc.AutoLaunch = true;
             PDFPage page = doc.CurrentPage;
 
@@ -42,7 +42,7 @@ namespace TormeDor
             // cell (2,0) set the action to launch a file
             tbl.cell(2, 0).SetValue("File link");
             action = doc.CreatePdfLaunchAction(Environment.GetFolderPath(Environment.SpecialFolder.System) +
-                @"\notepad.exe", true);
+                @"/notepad.exe", true);
             tbl.cell(2, 0).SetAction(action);
 
             // cell (3,0) set the action to goto page 1 (second page)
@@ -52,7 +52,7 @@ namespace TormeDor
 
             // cell (4,0) set the action to open an external pdf document
             tbl.cell(4, 0).SetValue("Text external pdf document link");
-            action = doc.CreatePdfRemoteGoToAction("..\\Resources\\taggedText.pdf", true, 0);
+            action = doc.CreatePdfRemoteGoToAction("../Resources/taggedText.pdf", true, 0);
             tbl.cell(4, 0).SetAction(action);
 
 
@@ -60,14 +60,14 @@ namespace TormeDor
             tbl.cell(1, 1).SetValue(@"<a href='http://www.pdf-library.example'><u>Text web link</u></a>", true);
 
             // cell (2,1)
-            string application = Environment.GetFolderPath(Environment.SpecialFolder.System) + @"\notepad.exe";
+            string application = Environment.GetFolderPath(Environment.SpecialFolder.System) + @"/notepad.exe";
             tbl.cell(2, 1).SetValue(@"<a href='" + application + "' type='launch'><u>File link</u></a>", true);
 
             // cell (3,1)
             tbl.cell(3, 1).SetValue(@"<a type='goto' pageindex='1' topoffset='0'><u>Text in document link (click to go to next page)</u></a>", true);
 
             // cell (4,1)
-            tbl.cell(4, 1).SetValue(@"<a href='..\Resources\taggedText.pdf' type='gotor'><u>Text external pdf document link</u></a>", true);
+            tbl.cell(4, 1).SetValue(@"<a href='../Resources/taggedText.pdf' type='gotor'><u>Text external pdf document link</u></a>", true);
 
             // add the two column table to the page
             doc.CurrentPage.Body.DrawTable(tbl);

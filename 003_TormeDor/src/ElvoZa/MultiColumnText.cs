@@ -13,7 +13,7 @@ namespace TormeDor
             PDFCreationOptions opts = new PDFCreationOptions();
             opts.ComplianceStandard = PDFStandards.PDFA;
 
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\taggedText.pdf", opts);
+            PDFDocument doc = new PDFDocument("../Output PDFs/taggedText.pdf", opts);
             doc.PageHeader.SetTextAlignment(TextAlign.Left);
             doc.PageHeader.AddText("Text with HTML Tags");
             doc.PageHeader.SetTextAlignment(TextAlign.Center);

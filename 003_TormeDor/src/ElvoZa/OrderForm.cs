@@ -12,7 +12,7 @@ namespace TormeDor
         {
             // read the xml file
             XmlDocument xml = new XmlDocument();
-            xml.Load("..\\resources\\order.xml");
+            xml.Load("../Resources/order.xml");
 
             // parse the xml document into the structured data nodes
             XmlNode orderby = xml.SelectSingleNode("/order/orderby");
@@ -28,11 +28,11 @@ namespace TormeDor
             opts.SetMargin(0, 0, 0, 0);
 
             // set output path and load a template pdf
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\OrderForm.pdf", opts);
+            PDFDocument doc = new PDFDocument("../Output PDFs/OrderForm.pdf", opts);
             doc.AutoLaunch = true;
             // delete the default page created on load
             doc.Pages.Delete(doc.CurrentPage);
-            doc.LoadPdf("..\\resources\\orderform.pdf", "");
+            doc.LoadPdf("../Resources/orderform.pdf", "");
 
             // this is the template page
             PDFPage page = doc.CurrentPage;

@@ -15,7 +15,7 @@ namespace TormeDor
                 ComplianceStandard = PDFStandards.PDF12
             };
 
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\AutoNumbering.pdf", options);
+            PDFDocument doc = new PDFDocument("../Output PDFs/AutoNumbering.pdf", options);
             doc.AutoLaunch = true;
 
             doc.CurrentPage.Body.SetActiveFont("Helvetica", PDFFontStyles.Bold, 16);
@@ -36,7 +36,7 @@ namespace TormeDor
 
             //Change current page style
             doc.CurrentPage.Body.SetActiveFont("Helvetica", PDFFontStyles.Regular, 12, Charset.ANSI, Color.Black);
-            doc.CurrentPage.Body.AddText(File.ReadAllText(@"..\resources\short-lorem.txt"));
+            doc.CurrentPage.Body.AddText(File.ReadAllText(@"../Resources/short-lorem.txt"));
             doc.NewPage();
 
             PageNumberingRange chapterRange = doc.AddNumberingRange(doc.CurrentPage.Index, 1);
@@ -49,7 +49,7 @@ namespace TormeDor
             doc.NewPage();
 
             doc.CurrentPage.Body.SetActiveFont("Tahoma", PDFFontStyles.Regular, 12);
-            doc.CurrentPage.Body.AddText(File.ReadAllText(@"..\resources\lorem.txt"));
+            doc.CurrentPage.Body.AddText(File.ReadAllText(@"../Resources/lorem.txt"));
 
             if (!doc.Save())
                 MessageBox.Show(doc.Error);

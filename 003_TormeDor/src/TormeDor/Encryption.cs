@@ -13,7 +13,7 @@ namespace TormeDor
             options.UserPassword = "topsecret";
             options.OwnerPassword = "ownerpassword";
             options.EncryptionKeySize = EncryptionKeySize.AES256Encryption_2012;
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\Encryption.pdf", options);
+            PDFDocument doc = new PDFDocument("../Output PDFs/Encryption.pdf", options);
             doc.AutoLaunch = true;
 
             doc.PageHeader.SetTextAlignment(TextAlign.Left);
@@ -27,7 +27,7 @@ namespace TormeDor
             PDFPage page = doc.CurrentPage;
             page.Body.SetTextAlignment(TextAlign.AutoJustified);
             page.Body.SetActiveFont("Tahoma", PDFFontStyles.Regular, 12);
-            page.Body.AddText(File.ReadAllText(@"..\Resources\short-lorem.txt"));
+            page.Body.AddText(File.ReadAllText(@"../Resources/short-lorem.txt"));
 
             page.Body.Shapes.SetTransparency(50);
             page.Body.SetActiveFont("Helvetica", PDFFontStyles.Bold, 80, Charset.ANSI, Color.Red);

@@ -10,10 +10,10 @@ namespace TormeDor
             PDFCreationOptions options = new PDFCreationOptions();
             options.Viewer.ViewerPreferences = ViewerPreference.SubmitViaHTML;
 
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\formfill.pdf", options);
+            PDFDocument doc = new PDFDocument("../Output PDFs/formfill.pdf", options);
             doc.AutoLaunch = true;
 
-            string filename = @"..\resources\fw9.pdf";
+            string filename = @"../Resources/fw9.pdf";
             doc.Pages.Delete(doc.CurrentPage);
             doc.LoadPdf(filename);
 

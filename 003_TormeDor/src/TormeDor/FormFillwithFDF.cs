@@ -7,14 +7,14 @@ namespace TormeDor
     {
         public static void CreatePDF()
         {
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\formfillwidthfdf.pdf");
+            PDFDocument doc = new PDFDocument("../Output PDFs/formfillwidthfdf.pdf");
             doc.AutoLaunch = true;
 
             doc.Pages.Delete(doc.CurrentPage);
             
-            doc.LoadPdf(@"..\Resources\fw9.pdf");
+            doc.LoadPdf(@"../Resources/fw9.pdf");
 
-            doc.AcroForm.ImportData(@"..\Resources\formfillwidthfdf_data.fdf");
+            doc.AcroForm.ImportData(@"../Resources/formfillwidthfdf_data.fdf");
 
             if (!doc.Save())
                 MessageBox.Show(doc.Error);

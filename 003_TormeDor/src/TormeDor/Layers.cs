@@ -14,7 +14,7 @@ namespace TormeDor
             };
 
 
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\Layers.pdf", options);
+            PDFDocument doc = new PDFDocument("../Output PDFs/Layers.pdf", options);
             doc.AutoLaunch = true;
 
             PDFLayer textLayer = doc.AddLayer("Text Layer");
@@ -37,13 +37,13 @@ namespace TormeDor
             page.Body.EndLayer();
 
             page.Body.SetLayer(groupInner);
-            PDFImage img = new PDFImage(@"..\Resources\images\thanks10.png");
+            PDFImage img = new PDFImage(@"../Resources/images/thanks10.png");
             page.Body.AddImage(img, 293, 26);
             page.Body.TextOut(559, 333, 0, "png image 'thanks10.png'");
             page.Body.EndLayer();
 
             page.Body.SetLayer(groupInner2);
-            PDFImage img2 = new PDFImage(@"..\Resources\images\Bliss.JPG");
+            PDFImage img2 = new PDFImage(@"../Resources/images/Bliss.JPG");
             img2.KeepAspectRatio = true;
             img2.Height = 200;
             img2.Transparency = 50;
@@ -52,7 +52,7 @@ namespace TormeDor
             page.Body.EndLayer();
 
             page.Body.SetLayer(groupInner3);
-            PDFImage img3 = new PDFImage(@"..\Resources\images\Home.jpg");
+            PDFImage img3 = new PDFImage(@"../Resources/images/Home.jpg");
             img3.KeepAspectRatio = true;
             img3.Height = 200;
             img3.Angle = 30;
@@ -61,7 +61,7 @@ namespace TormeDor
             page.Body.EndLayer();
 
             page.Body.SetLayer(groupInner4);
-            PDFImage img4 = new PDFImage(@"..\Resources\images\merlin.gif");
+            PDFImage img4 = new PDFImage(@"../Resources/images/merlin.gif");
             page.Body.AddImage(img4, 600, 610);
             page.Body.TextOut(600, 710, 0, "Gif image 'merlin.gif'");
             page.Body.EndLayer();                        

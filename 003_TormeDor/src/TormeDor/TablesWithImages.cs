@@ -19,7 +19,7 @@ namespace TormeDor
             DataSet ds = new DataSet();
             con.Open();
 
-            OleDbCommand sqlcmd = new OleDbCommand(path + "\\Resources\\CLIENTS.xml", con);
+            OleDbCommand sqlcmd = new OleDbCommand(path + "/Resources/CLIENTS.xml", con);
             ada.SelectCommand = sqlcmd;
             ada.Fill(ds);
             con.Close();
@@ -29,7 +29,7 @@ namespace TormeDor
             options.ComplianceStandard = PDFStandards.PDF12;
             options.SetMargin(163, 48, 48, 182);
 
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\TablesWithImages.pdf", options);
+            PDFDocument doc = new PDFDocument("../Output PDFs/TablesWithImages.pdf", options);
             doc.AutoLaunch = true;
 
             PageNumberingRange range = doc.AddNumberingRange(0, 1);
@@ -77,7 +77,7 @@ namespace TormeDor
                 tr.addRow(5);
 
                 tr.cell(rowIndex, 0).Merge(CellMergeOption.MergeDown, 3);
-                tr.cell(rowIndex, 0).SetValue(new Bitmap(path + "\\Resources\\images\\" + path_image));
+                tr.cell(rowIndex, 0).SetValue(new Bitmap(path + "/Resources/images/" + path_image));
                 tr.row(rowIndex + 4).height = 50;
                 tr.cell(rowIndex, 1).SetValue("<font color='#0000F8' size='12'><b>" + f_name + " " + l_name + "</b></font>", true);
                 tr.cell(rowIndex, 3).SetValue("<u>Occupation</u>", true);

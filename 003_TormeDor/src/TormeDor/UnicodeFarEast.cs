@@ -33,7 +33,7 @@ namespace TormeDor
             };
 
 
-            PDFDocument doc = new PDFDocument("..\\Output PDFs\\UnicodeFarEast.pdf");
+            PDFDocument doc = new PDFDocument("../Output PDFs/UnicodeFarEast.pdf");
             doc.AutoLaunch = true;
             
             doc.PageHeader.SetTextAlignment(TextAlign.Left);

@@ -38,7 +38,7 @@ namespace TormeDor
 
          PDFCreationOptions options = new PDFCreationOptions();
          options.ComplianceStandard = PDFStandards.PDFv15;
-         PDFDocument doc = new PDFDocument(@"..\Output PDFs\UnicodeLatin.pdf", options);
+         PDFDocument doc = new PDFDocument(@"../Output PDFs/UnicodeLatin.pdf", options);
          doc.PageHeader.SetTextAlignment(TextAlign.Left);
          doc.PageHeader.AddText("Unicode Sample");
          doc.PageHeader.Shapes.DrawLine(new PDFPen());

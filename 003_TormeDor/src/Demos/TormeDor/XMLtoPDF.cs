@@ -14,7 +14,7 @@ namespace TormeDor
          options.PageOrientation = PDFPageOrientation.Landscape;  //! Change the page orientation
          //! Change all the margins
          options.SetMargin(35, 100, 35, 100);
-         doc = new PDFDocument(@"..\Output PDFs\xmlsample.pdf", options);
+         doc = new PDFDocument(@"../Output PDFs/xmlsample.pdf", options);
 
          //! Set a header and show how to change its size
          doc.HeaderMargins.TopMargin = 30;
@@ -40,8 +40,8 @@ namespace TormeDor
          doc.Progress += new ProgressEventHandler(doc_Progress);
          doc.AutoLaunch = true;
 
-         String resources = new System.IO.DirectoryInfo(System.Environment.CurrentDirectory).Parent.FullName + "\\resources";
-         doc.ImportXml(resources + "\\Customers.xml", resources + "\\customers.xsl", resources);
+         String resources = new System.IO.DirectoryInfo(System.Environment.CurrentDirectory).Parent.FullName + "/Resources";
+         doc.ImportXml(resources + "/Customers.xml", resources + "/customers.xsl", resources);
 
          progress.Close();//! Close the Progress Dialog
          System.Windows.Forms.Application.DoEvents(); // Repaint the dialog.

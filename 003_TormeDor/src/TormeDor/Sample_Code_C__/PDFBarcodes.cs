@@ -14,7 +14,7 @@ namespace TormeDor
 			oOptions.PageSize = PDFPageSize.Letter;
 			oOptions.ComplianceStandard = PDFStandards.PDF14;
 					
-			PDFDocument oDocument = new PDFDocument(@"..\Output PDFs\Barcode.pdf", oOptions);			
+			PDFDocument oDocument = new PDFDocument(@"../Output PDFs/Barcode.pdf", oOptions);			
 			oDocument.PageHeader.SetTextAlignment(TextAlign.Center);
 			oDocument.PageHeader.AddText("SUPPORTED BARCODES");
 			oDocument.PageHeader.Shapes.DrawLine(new PDFPen());
