@@ -335,7 +335,7 @@ namespace TextToPDF
                         float.TryParse(nr.GetAttribute("Size"), System.Globalization.NumberStyles.Any, cInfo.NumberFormat, out Size);
                         PDFFontStyles Style = (PDFFontStyles)Enum.Parse(typeof(PDFTech.PDFFontStyles), nr.GetAttribute("Style"));
                         HeaderCharset = (Charset)Enum.Parse(typeof(PDFTech.Charset), nr.GetAttribute("Charset"));
-                        this.headerfont = new Font(name, Size, Style);
+                        this.headerfont = new Font(name, Size, ConvertFontStyle(Style));
                         this.fontDialog1.Font = headerfont;
                     }
 
@@ -381,7 +381,7 @@ namespace TextToPDF
                         float.TryParse(nr.GetAttribute("Size"), System.Globalization.NumberStyles.Any, cInfo.NumberFormat, out Size);
                         PDFFontStyles Style = (PDFFontStyles)Enum.Parse(typeof(PDFTech.PDFFontStyles), nr.GetAttribute("Style"));
                         FooterCharset = (Charset)Enum.Parse(typeof(PDFTech.Charset), nr.GetAttribute("Charset"));
-                        this.footerfont = new Font(name, Size, Style);
+                        this.footerfont = new Font(name, Size, ConvertFontStyle(Style));
                         this.fontDialog2.Font = footerfont;
                     }
 
@@ -442,7 +442,7 @@ namespace TextToPDF
                         float.TryParse(nr.GetAttribute("Size"), System.Globalization.NumberStyles.Any, cInfo.NumberFormat, out Size);
                         PDFFontStyles Style = (PDFFontStyles)Enum.Parse(typeof(PDFTech.PDFFontStyles), nr.GetAttribute("Style"));
                         BodyCharset = (Charset)Enum.Parse(typeof(PDFTech.Charset), nr.GetAttribute("Charset"));
-                        this.bodyfont = new Font(name, Size, Style);
+                        this.bodyfont = new Font(name, Size, ConvertFontStyle(Style));
                         this.fontDialog3.Font = bodyfont;
                     }
 
@@ -627,7 +627,7 @@ namespace TextToPDF
                         float.TryParse(nr.GetAttribute("Size"), System.Globalization.NumberStyles.Any, cInfo.NumberFormat, out Size);
                         PDFFontStyles Style = (PDFFontStyles)Enum.Parse(typeof(PDFTech.PDFFontStyles), nr.GetAttribute("Style"));
                         logoCharset = (Charset)Enum.Parse(typeof(PDFTech.Charset), nr.GetAttribute("Charset"));
-                        this.logoFont = new Font(name, Size, Style);
+                        this.logoFont = new Font(name, Size, ConvertFontStyle(Style));
                         this.fontDialog5.Font = logoFont;
                     }
 
