@@ -14,7 +14,7 @@ namespace PDFTech
 {
     internal enum CanvasKind { Body, Header, Footer }
 
-    public class Canvas
+    public partial class Canvas
     {
         const double ColumnGap = 24, FooterGap = 8, RuleGap = 3;
         static readonly Dictionary<string, XFont> Fonts = new Dictionary<string, XFont>();
@@ -490,7 +490,7 @@ namespace PDFTech
         static double Descent(XFont font) { return font.CellDescent * font.Size / font.Metrics.UnitsPerEm; }
     }
 
-    public class PDFShapes
+    public partial class PDFShapes
     {
         readonly Canvas canvas;
 

@@ -28,7 +28,7 @@ namespace PDFTech
         public int Page { get; private set; }
     }
 
-    public class PDFDocument
+    public partial class PDFDocument
     {
         readonly string fileName;
         readonly PDFStandards standard;
