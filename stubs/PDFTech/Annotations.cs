@@ -45,7 +45,7 @@ namespace PDFTech
         }
     }
 
-    public class PDFAction
+    public partial class PDFAction
     {
         internal PDFAction() { }
     }

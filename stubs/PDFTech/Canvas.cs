@@ -142,11 +142,6 @@ namespace PDFTech
             DrawText(text ?? "", font, bx + Document.ToPx(x), by + Document.ToPx(y), dx, dy, angle);
         }
 
-        public void AddTaggedText(string text)
-        {
-            throw new NotImplementedException("tagged text");
-        }
-
         public void AddTextArea(RectangleF rect, string text, bool clip)
         {
             throw new NotImplementedException("text areas");
@@ -412,6 +407,7 @@ namespace PDFTech
         void DrawText(string text, XFont font, double ax, double ay, double dx, double dy, double angle)
         {
             if (text.Trim().Length == 0) return;
+            if (Document.AutoCreateURL && kind == CanvasKind.Body && angle == 0) LinkUrls(text, font, ax + dx, ay + dy);
             XBrush brush = new XSolidBrush(Fade(fontColor));
             List<KeyValuePair<string, XFont>> runs = Runs(text, font);
             drawing.Add(g =>

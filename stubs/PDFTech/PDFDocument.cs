@@ -89,17 +89,6 @@ namespace PDFTech
         public PDFHeaderMargins HeaderMargins { get; private set; }
         public PDFPageSetupInfo PageSetupInfo { get; private set; }
 
-        public bool AutoCreateURL
-        {
-            get { return false; }
-            set { if (value) throw new NotImplementedException("links"); }
-        }
-
-        public PDFAction OpenDocumentAction
-        {
-            set { throw new NotImplementedException("actions"); }
-        }
-
         public PDFAcroForm AcroForm
         {
             get { throw new NotImplementedException("forms"); }
@@ -166,26 +155,6 @@ namespace PDFTech
             throw new NotImplementedException("signatures");
         }
 
-        public PDFAction CreatePDFURLAction(string url)
-        {
-            throw new NotImplementedException("actions");
-        }
-
-        public PDFAction CreatePdfLaunchAction(string file, bool newWindow)
-        {
-            throw new NotImplementedException("actions");
-        }
-
-        public PDFGoToPageAction CreateGoToPageAction(int pageIndex, int topOffset)
-        {
-            throw new NotImplementedException("actions");
-        }
-
-        public PDFAction CreatePdfRemoteGoToAction(string file, bool newWindow, int pageIndex)
-        {
-            throw new NotImplementedException("actions");
-        }
-
         public PDFLayer AddLayer(string name)
         {
             throw new NotImplementedException("layers");
@@ -231,6 +200,7 @@ namespace PDFTech
                     }
                     RaiseProgress(ProgressStage.psProgressing, (i + 1) * 100 / pages.Count, i + 1);
                 }
+                WriteActions(pdf);
                 RaiseProgress(ProgressStage.psFinishing, 100, pages.Count);
                 pdf.Save(fileName);
                 RaiseProgress(ProgressStage.psCompleted, 100, pages.Count);
