@@ -130,16 +130,6 @@ namespace PDFTech
             throw new NotImplementedException("TIFF import");
         }
 
-        public void ImportHTML(string fileName)
-        {
-            throw new NotImplementedException("HTML import");
-        }
-
-        public void ImportXml(string xmlFile, string xslFile, string resourceFolder)
-        {
-            throw new NotImplementedException("XML import");
-        }
-
         public PageNumberingRange AddNumberingRange(int startPageIndex, int firstNumber)
         {
             throw new NotImplementedException("page numbering");
