@@ -1,5 +1,6 @@
 // Replacement of the vendor's PDFTechLib (not available): written from its callers; hands the PDF work on to PDFsharp.
 // HTML and XML/XSL import: the HTML goes through the tagged-text engine into the flowing body, raising Progress.
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml.Xsl;
@@ -24,17 +25,23 @@ namespace PDFTech
             Import(html.ToString(), ProgressStage.ParsingStart, ProgressStage.ParsingActive, ProgressStage.ParsingFinish);
         }
 
-        // Lays the markup's blocks out one by one, telling the percentage done; stops when the document is aborted.
+        // Lays the markup's blocks out one by one, telling the percentage of paragraphs and table rows done;
+        // stops when the document is aborted.
         void Import(string html, ProgressStage start, ProgressStage active, ProgressStage finish)
         {
             RaiseProgress(start, 0, PageCount);
             Canvas canvas = CurrentPage.Body;
             List<TaggedBlock> blocks = canvas.NewMarkup().Parse(html);
-            int percent = 0;
+            int total = 0, done = 0, percent = 0;
+            foreach (TaggedBlock block in blocks) total += block.Rows != null ? block.Rows.Count : 1;
+            Action step = () =>
+            {
+                if (++done * 100 / total > percent) RaiseProgress(active, percent = done * 100 / total, PageCount);
+            };
             for (int i = 0; i < blocks.Count && !Aborted; i++)
             {
-                canvas = canvas.FlowBlock(blocks[i]);
-                if ((i + 1) * 100 / blocks.Count > percent) RaiseProgress(active, percent = (i + 1) * 100 / blocks.Count, PageCount);
+                canvas = canvas.FlowBlock(blocks[i], step);
+                if (blocks[i].Rows == null) step();
             }
             RaiseProgress(finish, 100, PageCount);
         }

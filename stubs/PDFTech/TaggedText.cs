@@ -310,9 +310,10 @@ namespace PDFTech
         internal static double MeasureText(string text, XFont font) { return TextWidth(text, font); }
 
         // Lays a block out at the cursor, flowing on to the next column and page; returns the canvas it ends on.
-        internal Canvas FlowBlock(TaggedBlock block)
+        // A table tells each row done, and stops when the document is aborted.
+        internal Canvas FlowBlock(TaggedBlock block, Action rowDone = null)
         {
-            if (block.Rows != null) return FlowTable(block);
+            if (block.Rows != null) return FlowTable(block, rowDone);
             double x, y, w, h;
             GetColumn(out x, out y, out w, out h);
             Canvas canvas = this;
@@ -339,14 +340,14 @@ namespace PDFTech
 
         // An HTML table: column widths from the cells' text, rows moving on to the next page whole,
         // header rows (all th) repeated there.
-        Canvas FlowTable(TaggedBlock table)
+        Canvas FlowTable(TaggedBlock table, Action rowDone)
         {
             double x, y, w, h;
             GetColumn(out x, out y, out w, out h);
             double[] widths = ColumnWidths(table, w);
             Canvas canvas = this;
             var header = new List<int>();
-            for (int r = 0; r < table.Rows.Count; r++)
+            for (int r = 0; r < table.Rows.Count && !Document.Aborted; r++)
             {
                 if (table.HeaderRows[r] && header.Count == r) header.Add(r);
                 double height = RowHeight(table.Rows[r], widths);
@@ -359,6 +360,7 @@ namespace PDFTech
                         foreach (int hr in header) canvas.DrawRow(table, table.Rows[hr], widths, x, y, RowHeight(table.Rows[hr], widths), true);
                 }
                 canvas.DrawRow(table, table.Rows[r], widths, x, y, height, table.HeaderRows[r]);
+                if (rowDone != null) rowDone();
             }
             return canvas;
         }

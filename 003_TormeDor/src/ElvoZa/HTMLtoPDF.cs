@@ -54,6 +54,7 @@ namespace TormeDor
             switch (arg.Stage)
             { 
                 case ProgressStage.Started:
+                    progress.Close();
                     progress = new Progress();
                     progress.doc = doc;
                     progress.Show();

@@ -54,6 +54,7 @@ namespace TormeDor
          switch (arg.Stage)
          {
             case ProgressStage.ParsingStart:
+               progress.Close();
                progress = new Progress();                //! Call the Progress Dialog
                progress.doc = doc;
                progress.Show();
