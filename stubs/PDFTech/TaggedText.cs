@@ -27,15 +27,14 @@ namespace PDFTech
         internal readonly List<List<TaggedRun>> Words = new List<List<TaggedRun>>();
         internal XFont Font;                  // sets the height of an empty line
         internal TextAlign Align;
-        internal double Indent, SpaceAfter;
-        internal string Bullet;
+        internal double SpaceAfter;
         internal List<List<List<TaggedBlock>>> Rows;
         internal List<bool> HeaderRows;
         internal bool Border, FullWidth;
     }
 
     // Parses the markup into blocks: b/strong, i/em, u, br, font (face, color, size in points), a (href, type
-    // launch/goto/gotor, pageindex, topoffset), and for HTML p, div, center, h1-h6, ul/ol/li, hr and table/tr/td/th.
+    // launch/goto/gotor, pageindex, topoffset), and for HTML p, div, h1-h6 and table/tr/td/th (a row of th repeats).
     internal class Markup
     {
         static readonly Regex Token = new Regex(@"<!--.*?-->|<![^>]*>|<\?.*?>|<(/?)([a-zA-Z][a-zA-Z0-9]*)((?:[^>""']|""[^""]*""|'[^']*')*)>|[^<]+|<",
@@ -61,8 +60,7 @@ namespace PDFTech
         List<TaggedBlock> target = new List<TaggedBlock>();
         TaggedBlock paragraph;
         bool space;
-        int skip, indent;
-        readonly Stack<int> listNumbers = new Stack<int>();
+        int skip;
 
         internal Markup(PDFDocument document, string font, PDFFontStyles style, double size, Color color, TextAlign align)
         {
@@ -72,7 +70,7 @@ namespace PDFTech
 
         Style Top { get { return styles[styles.Count - 1]; } }
 
-        // Parses the markup; progress (0-100) is told as the tokens are read.
+        // The markup as paragraphs and tables.
         internal List<TaggedBlock> Parse(string markup)
         {
             List<TaggedBlock> result = target;
@@ -119,18 +117,9 @@ namespace PDFTech
                     if (paragraph == null) NewParagraph();
                     EndParagraph();
                     return;
-                case "hr":
-                    EndParagraph();
-                    return;
-                case "center": s.Align = TextAlign.Center; break;
                 case "h1": case "h2": case "h3": case "h4": case "h5": case "h6":
                     s.Bits |= 1;
                     s.Size = styles[0].Size * HeadingScale[name[1] - '1'];
-                    break;
-                case "ul": case "ol":
-                    EndParagraph();
-                    indent++;
-                    listNumbers.Push(name == "ol" ? 1 : 0);
                     break;
                 case "table":
                     EndParagraph();
@@ -155,17 +144,11 @@ namespace PDFTech
                     target = cell;
                     break;
             }
-            if (name == "p" || name == "div" || name == "center" || name == "li" || name[0] == 'h' && name.Length == 2 && char.IsDigit(name[1]))
+            if (name == "p" || name == "div" || IsHeading(name))
             {
                 EndParagraph();
                 styles.Add(s);
                 NewParagraph();
-                if (name == "li" && listNumbers.Count > 0)
-                {
-                    int n = listNumbers.Pop();
-                    paragraph.Bullet = n > 0 ? n + "." : "\u2022";
-                    listNumbers.Push(n > 0 ? n + 1 : 0);
-                }
                 return;
             }
             if (name != "img" && name != "meta" && name != "link" && name != "input") styles.Add(s);
@@ -176,22 +159,18 @@ namespace PDFTech
             int i = styles.Count - 1;
             while (i > 0 && styles[i].Tag != name) i--;
             if (i == 0) return;
-            bool block = name == "p" || name == "div" || name == "center" || name == "li" || name == "td" || name == "th"
-                || name == "table" || name == "ul" || name == "ol" || name[0] == 'h' && name.Length == 2 && char.IsDigit(name[1]);
+            bool block = name == "p" || name == "div" || name == "td" || name == "th" || name == "table" || IsHeading(name);
             if (block && paragraph != null)
             {
-                if (name == "p" || name[0] == 'h') paragraph.SpaceAfter = paragraph.Font.GetHeight() / 2;
+                if (name == "p" || IsHeading(name)) paragraph.SpaceAfter = paragraph.Font.GetHeight() / 2;
                 EndParagraph();
             }
             styles.RemoveRange(i, styles.Count - i);
             if ((name == "td" || name == "th") && targets.Count > 0) target = targets.Pop();
             if (name == "table" && tables.Count > 0) tables.Pop();
-            if ((name == "ul" || name == "ol") && listNumbers.Count > 0)
-            {
-                indent--;
-                listNumbers.Pop();
-            }
         }
+
+        static bool IsHeading(string name) { return name.Length == 2 && name[0] == 'h' && name[1] >= '1' && name[1] <= '6'; }
 
         void Text(string text)
         {
@@ -223,7 +202,7 @@ namespace PDFTech
         void NewParagraph()
         {
             Style s = Top;
-            paragraph = new TaggedBlock { Font = Canvas.GetFont(s.Font, s.Bits & 3, s.Size), Align = s.Align, Indent = indent * 24 };
+            paragraph = new TaggedBlock { Font = Canvas.GetFont(s.Font, s.Bits & 3, s.Size), Align = s.Align };
             space = false;
         }
 
@@ -317,7 +296,7 @@ namespace PDFTech
             double x, y, w, h;
             GetColumn(out x, out y, out w, out h);
             Canvas canvas = this;
-            List<TaggedLine> lines = Layout(block, w - block.Indent, block.Rows == null && block.Indent == 0 ? firstLineIndent : 0);
+            List<TaggedLine> lines = Layout(block, w, firstLineIndent);
             for (int i = 0; i < lines.Count; i++)
             {
                 double height = lines[i].Height + lineSpacing;
@@ -327,9 +306,7 @@ namespace PDFTech
                     canvas = canvas.NextColumn();
                     canvas.GetColumn(out x, out y, out w, out h);
                 }
-                double indent = block.Indent + (i == 0 && block.Indent == 0 ? firstLineIndent : 0);
-                if (i == 0 && block.Bullet != null)
-                    canvas.DrawRun(new TaggedRun { Text = block.Bullet, Font = block.Font, Color = fontColor }, x + indent - 18, y + canvas.cursor + lines[i].Ascent);
+                double indent = i == 0 ? firstLineIndent : 0;
                 canvas.DrawTaggedLine(lines[i], block.Align, x + indent, y + canvas.cursor + lines[i].Ascent, w - indent, i == lines.Count - 1);
                 canvas.cursor += height;
                 canvas.columnBottom = Math.Max(canvas.columnBottom, canvas.cursor);
@@ -424,10 +401,10 @@ namespace PDFTech
             foreach (TaggedBlock block in blocks)
             {
                 if (block.Rows != null) continue;
-                List<TaggedLine> lines = Layout(block, width - block.Indent, 0);
+                List<TaggedLine> lines = Layout(block, width, 0);
                 for (int i = 0; i < lines.Count; i++)
                 {
-                    if (draw) DrawTaggedLine(lines[i], block.Align, x + block.Indent, y + lines[i].Ascent, width - block.Indent, i == lines.Count - 1);
+                    if (draw) DrawTaggedLine(lines[i], block.Align, x, y + lines[i].Ascent, width, i == lines.Count - 1);
                     y += lines[i].Height + lineSpacing;
                 }
                 y += block.SpaceAfter;
