@@ -111,7 +111,6 @@ namespace PDFTech
                 var annotation = new PdfLinkAnnotation(pdf);
                 annotation.Rectangle = new PdfRectangle(new XPoint(r.Left * 0.75, Document.Height * 0.75 - r.Bottom * 0.75),
                     new XPoint(r.Right * 0.75, Document.Height * 0.75 - r.Top * 0.75));
-                annotation.Elements["/Border"] = new PdfArray(pdf, new PdfInteger(0), new PdfInteger(0), new PdfInteger(0));
                 annotation.Elements["/A"] = link.Key.ToPdf(pdf);
                 pdfPage.Annotations.Add(annotation);
             }
