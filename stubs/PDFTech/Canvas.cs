@@ -157,21 +157,6 @@ namespace PDFTech
             throw new NotImplementedException("text areas");
         }
 
-        public void AddImage(PDFImage image)
-        {
-            throw new NotImplementedException("images");
-        }
-
-        public void AddImage(PDFImage image, double x, double y)
-        {
-            throw new NotImplementedException("images");
-        }
-
-        public void AddMetaFile(Metafile metafile, double x, double y, double width, double height)
-        {
-            throw new NotImplementedException("metafiles");
-        }
-
         public PDFRubberStampAnnotation AddRubberStampAnnotation(string caption, string text, RubberStampAnnotationIcon icon, RectangleF rect)
         {
             throw new NotImplementedException("annotations");
@@ -180,16 +165,6 @@ namespace PDFTech
         public void DrawTable(Table table)
         {
             throw new NotImplementedException("tables");
-        }
-
-        public void SetLayer(PDFLayer layer)
-        {
-            throw new NotImplementedException("layers");
-        }
-
-        public void EndLayer()
-        {
-            throw new NotImplementedException("layers");
         }
 
         public void Add1DBarcode(Barcode1DBase barcode, int x, int y)

@@ -109,9 +109,15 @@ namespace PDFTech
             throw new NotImplementedException("watermark");
         }
 
+        internal string Picture;
+        internal bool PictureSemitransparent, PictureDiagonal;
+
+        // The picture drawn in the middle of every page (PDFDocument.DrawWatermarkPicture).
         public void SetPicture(string file, bool semitransparent, bool diagonal)
         {
-            throw new NotImplementedException("watermark");
+            Picture = file;
+            PictureSemitransparent = semitransparent;
+            PictureDiagonal = diagonal;
         }
     }
 }

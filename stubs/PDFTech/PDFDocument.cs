@@ -56,6 +56,7 @@ namespace PDFTech
             viewer.PageMode = options.Viewer.PageMode;
             viewer.PageLayout = options.Viewer.PageLayout;
             viewer.ViewerPreferences = options.Viewer.ViewerPreferences;
+            watermark = options.Watermark;
             UnitOfMeasure = options.UnitOfMeasure;
             bool landscape = options.PageOrientation == PDFPageOrientation.Landscape;
             Width = landscape ? options.Height : options.Width;
@@ -136,11 +137,6 @@ namespace PDFTech
             throw new NotImplementedException("loading PDF");
         }
 
-        public void TiffToPDF(string fileName)
-        {
-            throw new NotImplementedException("TIFF import");
-        }
-
         public void ImportHTML(string fileName)
         {
             throw new NotImplementedException("HTML import");
@@ -186,11 +182,6 @@ namespace PDFTech
             throw new NotImplementedException("actions");
         }
 
-        public PDFLayer AddLayer(string name)
-        {
-            throw new NotImplementedException("layers");
-        }
-
         public PDFMetaDataSchema AddSchema()
         {
             throw new NotImplementedException("XMP metadata");
@@ -225,6 +216,7 @@ namespace PDFTech
                     using (XGraphics g = XGraphics.FromPdfPage(pdfPage))
                     {
                         g.ScaleTransform(0.75); // draw in pixels
+                        DrawWatermarkPicture(g);
                         PageHeader.Render(g);
                         PageFooter.Render(g);
                         pages[i].Body.Render(g);
@@ -232,6 +224,7 @@ namespace PDFTech
                     RaiseProgress(ProgressStage.psProgressing, (i + 1) * 100 / pages.Count, i + 1);
                 }
                 RaiseProgress(ProgressStage.psFinishing, 100, pages.Count);
+                FinishImagesAndLayers(pdf);
                 pdf.Save(fileName);
                 RaiseProgress(ProgressStage.psCompleted, 100, pages.Count);
             }
