@@ -107,6 +107,10 @@ namespace Tests
                     Assert.Equal(width * 2 * 0.75, images[0].Bounds.Width, 0);
                     Assert.Equal(150, images[1].Bounds.Width, 0);
                     Assert.Equal(75, images[1].Bounds.Height, 0);
+                    byte[] png;
+                    Assert.True(images[1].TryGetPng(out png));
+                    using (var played = new System.Drawing.Bitmap(new MemoryStream(png)))
+                        Assert.Equal(System.Drawing.Color.FromArgb(192, 0, 0), played.GetPixel(4, 4)); // the red rectangle
                 }
             }
             File.Delete(path);
