@@ -46,6 +46,7 @@ namespace PDFTech
                 stream.Position = 0;
                 return new ImageData(image, XImage.FromStream(stream));
             }
+            // The stand-in is one pixel of a colour of its own: PDFsharp writes equal pictures as one image object.
             using (var standIn = new Bitmap(1, 1))
             {
                 standIn.SetPixel(0, 0, Color.FromArgb(Interlocked.Increment(ref standIns) & 0xFFFFFF | unchecked((int)0xFF000000)));
