@@ -177,11 +177,6 @@ namespace PDFTech
             throw new NotImplementedException("annotations");
         }
 
-        public void DrawTable(Table table)
-        {
-            throw new NotImplementedException("tables");
-        }
-
         public void SetLayer(PDFLayer layer)
         {
             throw new NotImplementedException("layers");
