@@ -121,7 +121,7 @@ namespace PDFTech
 
     public partial class Canvas
     {
-        const double CellPadding = 3;
+        const double TableCellPadding = 3;
         static XGraphics cellMeasure;
 
         // Lays the table out from the cursor across the box, going on to the next page when a row does not fit
@@ -232,8 +232,8 @@ namespace PDFTech
         double DrawCell(TableCell cell, TableStyle[] styles, double x, double y, double w, double h, bool draw)
         {
             double? paddingLeft = Get(styles, s => s.paddingLeft);
-            double left = paddingLeft.HasValue ? Document.ToPx(paddingLeft.Value) : CellPadding;
-            double ix = x + left, iy = y + CellPadding, iw = Math.Max(w - left - CellPadding, 1), ih = h - 2 * CellPadding;
+            double left = paddingLeft.HasValue ? Document.ToPx(paddingLeft.Value) : TableCellPadding;
+            double ix = x + left, iy = y + TableCellPadding, iw = Math.Max(w - left - TableCellPadding, 1), ih = h - 2 * TableCellPadding;
             TableFontStyle? tableStyle = Get(styles, s => s.fontStyle);
             PDFFontStyles style = tableStyle.HasValue ? (tableStyle == TableFontStyle.Bold ? PDFFontStyles.Bold : PDFFontStyles.Regular) : fontStyle;
             double size = Get(styles, s => s.fontSize) ?? fontSize;
@@ -292,7 +292,7 @@ namespace PDFTech
             }
 
             double height = Content(iy, false);
-            if (!draw) return height + 2 * CellPadding;
+            if (!draw) return height + 2 * TableCellPadding;
             Content(iy + (valign == VerticalAlignment.Center ? (ih - height) / 2 : valign == VerticalAlignment.Bottom ? ih - height : 0), true);
 
             XColor borderColor = XColor.FromArgb((Get(styles, s => s.borderColor) ?? Color.Black).ToArgb());
@@ -317,7 +317,7 @@ namespace PDFTech
             Border(s => null, x, y, x, y + h);
             Border(s => s.borderRightWidth, x + w, y, x + w, y + h);
             if (cell.Action != null) AddLink(cell.Action, x, y, w, h);
-            return height + 2 * CellPadding;
+            return height + 2 * TableCellPadding;
         }
 
         // The first of the styles that sets the value.
