@@ -85,9 +85,9 @@ namespace Tests
                     Assert.Equal("/Link", link.Elements.GetName("/Subtype"));
                     actions.Add(link.Elements.GetDictionary("/A").Elements.GetName("/S"));
                 }
-                // One in each of column 0's cells and one on each text link of column 1.
+                // One over each of column 0's cells, one or more (a line each) over each text link of column 1.
                 foreach (string action in new[] { "/URI", "/Launch", "/GoTo", "/GoToR" })
-                    Assert.Equal(2, actions.Count(a => a == action));
+                    Assert.True(actions.Count(a => a == action) >= 2, action);
             }
         }
 
