@@ -122,6 +122,7 @@ namespace PDFTech
     public partial class Canvas
     {
         const double TableCellPadding = 3;
+        static readonly object CellMeasureLock = new object();
         static XGraphics cellMeasure;
 
         // Lays the table out from the cursor across the box, going on to the next page when a row does not fit
@@ -171,7 +172,7 @@ namespace PDFTech
             }
 
             // Draws rows first..last with their top at y: the backgrounds first, so that no fill covers a border.
-            void DrawRows(Canvas canvas, int first, int last, double y)
+            void DrawRows(Canvas target, int first, int last, double y)
             {
                 for (int pass = 0; pass < 2; pass++)
                 {
@@ -189,16 +190,16 @@ namespace PDFTech
                             {
                                 XBrush brush = new XSolidBrush(XColor.FromArgb(background.Value.ToArgb()));
                                 double cx = x[c], cy = top;
-                                canvas.drawing.Add(g => g.DrawRectangle(brush, cx, cy, w, h));
+                                target.drawing.Add(g => g.DrawRectangle(brush, cx, cy, w, h));
                             }
-                            if (pass == 1) canvas.DrawCell(CellAt(r, c), styles, x[c], top, w, h, true);
+                            if (pass == 1) target.DrawCell(CellAt(r, c), styles, x[c], top, w, h, true);
                         }
                         top += height[r];
                     }
                 }
             }
 
-            Canvas page = this;
+            Canvas canvas = this;
             double y0 = by + cursor;
             bool header = table.DisplayHeader && cols > 0;
             for (int r = 1; r < rows; )
@@ -209,22 +210,22 @@ namespace PDFTech
                         if (!covered[i, c]) last = Math.Max(last, LastRow(i, c));
                 double need = 0;
                 for (int i = r; i <= last; i++) need += height[i];
-                if (header && y0 == by + page.cursor) need += height[0];
+                if (header && y0 == by + canvas.cursor) need += height[0];
                 if (y0 + need > by + bh + 0.01 && y0 > by + 0.01)
                 {
-                    page = page.NextPage();
-                    y0 = by + page.cursor;
+                    canvas = canvas.NextPage();
+                    y0 = by + canvas.cursor;
                 }
-                if (header && y0 == by + page.cursor)
+                if (header && y0 == by + canvas.cursor)
                 {
-                    DrawRows(page, 0, 0, y0);
+                    DrawRows(canvas, 0, 0, y0);
                     y0 += height[0];
                 }
-                DrawRows(page, r, last, y0);
+                DrawRows(canvas, r, last, y0);
                 for (; r <= last; r++) y0 += height[r];
             }
-            page.cursor = y0 - by;
-            page.columnBottom = Math.Max(page.columnBottom, page.cursor);
+            canvas.cursor = y0 - by;
+            canvas.columnBottom = Math.Max(canvas.columnBottom, canvas.cursor);
         }
 
         // Draws a cell's content, borders and link in the box at page pixels (x, y, w, h); with draw false only
@@ -335,7 +336,7 @@ namespace PDFTech
 
         static double CellWidth(string text, XFont font)
         {
-            lock (typeof(Table))
+            lock (CellMeasureLock)
             {
                 if (cellMeasure == null) cellMeasure = XGraphics.CreateMeasureContext(new XSize(2000, 2000), XGraphicsUnit.Point, XPageDirection.Downwards, null);
                 return cellMeasure.MeasureString(text, font).Width;
