@@ -90,17 +90,6 @@ namespace PDFTech
         public PDFHeaderMargins HeaderMargins { get; private set; }
         public PDFPageSetupInfo PageSetupInfo { get; private set; }
 
-        public bool AutoCreateURL
-        {
-            get { return false; }
-            set { if (value) throw new NotImplementedException("links"); }
-        }
-
-        public PDFAction OpenDocumentAction
-        {
-            set { throw new NotImplementedException("actions"); }
-        }
-
         public PDFAcroForm AcroForm
         {
             get { throw new NotImplementedException("forms"); }
@@ -137,16 +126,6 @@ namespace PDFTech
             throw new NotImplementedException("loading PDF");
         }
 
-        public void ImportHTML(string fileName)
-        {
-            throw new NotImplementedException("HTML import");
-        }
-
-        public void ImportXml(string xmlFile, string xslFile, string resourceFolder)
-        {
-            throw new NotImplementedException("XML import");
-        }
-
         public PageNumberingRange AddNumberingRange(int startPageIndex, int firstNumber)
         {
             throw new NotImplementedException("page numbering");
@@ -160,26 +139,6 @@ namespace PDFTech
         public PDFDigitalSignature AddSignature(string certificateSubjectName, StoreName storeName, PDFPage page, RectangleF rect)
         {
             throw new NotImplementedException("signatures");
-        }
-
-        public PDFAction CreatePDFURLAction(string url)
-        {
-            throw new NotImplementedException("actions");
-        }
-
-        public PDFAction CreatePdfLaunchAction(string file, bool newWindow)
-        {
-            throw new NotImplementedException("actions");
-        }
-
-        public PDFGoToPageAction CreateGoToPageAction(int pageIndex, int topOffset)
-        {
-            throw new NotImplementedException("actions");
-        }
-
-        public PDFAction CreatePdfRemoteGoToAction(string file, bool newWindow, int pageIndex)
-        {
-            throw new NotImplementedException("actions");
         }
 
         public PDFMetaDataSchema AddSchema()
@@ -223,6 +182,7 @@ namespace PDFTech
                     }
                     RaiseProgress(ProgressStage.psProgressing, (i + 1) * 100 / pages.Count, i + 1);
                 }
+                WriteActions(pdf);
                 RaiseProgress(ProgressStage.psFinishing, 100, pages.Count);
                 FinishImagesAndLayers(pdf);
                 pdf.Save(fileName);
