@@ -192,16 +192,6 @@ namespace PDFTech
             throw new NotImplementedException("layers");
         }
 
-        public void Add1DBarcode(Barcode1DBase barcode, int x, int y)
-        {
-            throw new NotImplementedException("barcodes");
-        }
-
-        public void Add2DBarcode(Barcode2DBase barcode, int x, int y)
-        {
-            throw new NotImplementedException("barcodes");
-        }
-
         internal void Render(XGraphics g)
         {
             foreach (Action<XGraphics> draw in drawing) draw(g);
