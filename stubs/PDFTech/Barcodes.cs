@@ -549,7 +549,7 @@ namespace PDFTech.Barcodes.Barcode1D
             return s == null || check(s) == 10 ? null : "-" + s;
         }
 
-        internal override string Readable(string content) { return "PZN " + content; }
+        internal override string Readable(string content) { return "PZN - " + content.Substring(1); }
     }
 
     // RM4SCC: digits and capitals, 4 bars each, a check character; start and stop bars.
