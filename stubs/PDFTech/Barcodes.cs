@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Numerics;
-using System.Text.RegularExpressions;
 using PdfSharp.Drawing;
 using PDFTech.Barcodes;
 using ZXing;
@@ -710,7 +709,7 @@ namespace PDFTech.Barcodes.Barcode1D
         internal override Symbol Bars()
         {
             var s = new Symbol(Symbol.Mm(25.4 / 32), Symbol.Mm(15.875));
-            string bars = "101101101";
+            string bars = "101101101"; // FIM B, the one pattern declared
             for (int i = 0; i < bars.Length; i++) if (bars[i] == '1') s.Add(2 * i, 0, 1, 1);
             return s;
         }
