@@ -32,6 +32,7 @@ namespace PDFTech
         PDFFontStyles fontStyle = PDFFontStyles.Regular;
         double fontSize = 12;
         Color fontColor = Color.Black;
+        Charset charset = Charset.ANSI;
         TextAlign align = TextAlign.Left;
         double lineSpacing, firstLineIndent, transparency;
         bool breakLongWords;
@@ -66,21 +67,22 @@ namespace PDFTech
             fontSize = size;
         }
 
-        // Text is written with Unicode fonts, so any charset works.
+        // ANSI text is written in WinAnsi encoding; csDefault (the system's charset) and Unicode embed the font as Unicode.
         public void SetActiveFont(string name, PDFFontStyles style, double size, Charset charset)
         {
             SetActiveFont(name, style, size);
+            this.charset = charset;
         }
 
         public void SetActiveFont(string name, PDFFontStyles style, double size, Charset charset, Color color)
         {
-            SetActiveFont(name, style, size);
+            SetActiveFont(name, style, size, charset);
             fontColor = color;
         }
 
         public void SetCjkFont(CJKFonts font, PDFFontStyles style, double size)
         {
-            SetActiveFont(font == CJKFonts.Korean ? FontResolver.KoreanFamily : FontResolver.CjkFamily, style, size);
+            SetActiveFont(font == CJKFonts.Korean ? FontResolver.KoreanFamily : FontResolver.CjkFamily, style, size, Charset.Unicode);
         }
 
         public void SetTextAlignment(TextAlign alignment) { align = alignment; }
@@ -145,16 +147,6 @@ namespace PDFTech
         public void AddTaggedText(string text)
         {
             throw new NotImplementedException("tagged text");
-        }
-
-        public void AddTextArea(RectangleF rect, string text, bool clip)
-        {
-            throw new NotImplementedException("text areas");
-        }
-
-        public void AddTextArea(RectangleF rect, string text, bool clip, bool border, double angle)
-        {
-            throw new NotImplementedException("text areas");
         }
 
         public void AddImage(PDFImage image)
@@ -360,6 +352,7 @@ namespace PDFTech
             fontStyle = other.fontStyle;
             fontSize = other.fontSize;
             fontColor = other.fontColor;
+            charset = other.charset;
             align = other.align;
             lineSpacing = other.lineSpacing;
             firstLineIndent = other.firstLineIndent;
@@ -456,13 +449,14 @@ namespace PDFTech
 
         XFont Font()
         {
-            string key = fontName + "|" + (int)fontStyle + "|" + fontSize;
+            bool ansi = charset == Charset.ANSI;
+            string key = fontName + "|" + (int)fontStyle + "|" + fontSize + "|" + ansi;
             lock (Fonts)
             {
                 XFont font;
                 if (!Fonts.TryGetValue(key, out font))
                 {
-                    Fonts[key] = font = new XFont(fontName, fontSize * 4 / 3, (XFontStyleEx)(int)fontStyle, XPdfFontOptions.UnicodeDefault);
+                    Fonts[key] = font = new XFont(fontName, fontSize * 4 / 3, (XFontStyleEx)(int)fontStyle, ansi ? XPdfFontOptions.WinAnsiDefault : XPdfFontOptions.UnicodeDefault);
                     if (fontName == FontResolver.CjkFamily)
                         LatinCompanions[font] = new XFont("Arial", font.Size, font.Style, XPdfFontOptions.UnicodeDefault);
                 }
@@ -508,11 +502,6 @@ namespace PDFTech
         {
             canvas.DrawRectangle(fill, pen, canvas.PageX(x), canvas.PageY(y),
                 canvas.Document.ToPx(width), canvas.Document.ToPx(height));
-        }
-
-        public void DrawRotetedRect(Brush fill, PDFPen pen, double x, double y, double width, double height, double angle)
-        {
-            throw new NotImplementedException("rotated rectangles");
         }
 
         // Transparency in percent (0 = opaque) of what is drawn afterwards.

@@ -23,22 +23,6 @@ namespace PDFTech
         public double Angle { get; set; }
     }
 
-    public class PageNumberingRange
-    {
-        internal PageNumberingRange() { }
-
-        public string PageNumberPrefix { get; set; }
-        public string PageNumberSuffix { get; set; }
-        public NumberingStyle NumberingStyle { get; set; }
-        public string FontFace { get; set; }
-        public double FontSize { get; set; }
-        public Color FillColor { get; set; }
-        public VertJust VerticalAlign { get; set; }
-        public HorJust HorizontalAlign { get; set; }
-        public double VerticalOffset { get; set; }
-        public double HorizontalOffset { get; set; }
-    }
-
     public class PDFLayer
     {
         internal readonly string Name;

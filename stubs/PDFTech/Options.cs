@@ -95,19 +95,9 @@ namespace PDFTech
         public ViewerPreference ViewerPreferences { get; set; }
     }
 
-    public class PDFWatermark
+    public partial class PDFWatermark
     {
         internal PDFWatermark() { }
-
-        public void SetText(string text)
-        {
-            throw new NotImplementedException("watermark");
-        }
-
-        public void SetText(string text, string fontName, Color color, bool semitransparent, bool diagonal)
-        {
-            throw new NotImplementedException("watermark");
-        }
 
         public void SetPicture(string file, bool semitransparent, bool diagonal)
         {

@@ -34,6 +34,7 @@ namespace PDFTech
         readonly PDFStandards standard;
         readonly PDFViewer viewer = new PDFViewer();
         readonly List<PDFPage> pages = new List<PDFPage>();
+        readonly PDFWatermark watermark;
         // Page geometry in pixels; Width and Height after orientation.
         internal readonly double Width, Height, Left, Top, Right, Bottom;
         internal double HeaderTop = 24;
@@ -53,6 +54,7 @@ namespace PDFTech
             if ((options.Viewer.ViewerPreferences & ViewerPreference.SubmitViaHTML) != 0) throw new NotImplementedException("forms");
             this.fileName = fileName;
             standard = options.ComplianceStandard;
+            watermark = options.Watermark;
             viewer.PageMode = options.Viewer.PageMode;
             viewer.PageLayout = options.Viewer.PageLayout;
             viewer.ViewerPreferences = options.Viewer.ViewerPreferences;
@@ -151,11 +153,6 @@ namespace PDFTech
             throw new NotImplementedException("XML import");
         }
 
-        public PageNumberingRange AddNumberingRange(int startPageIndex, int firstNumber)
-        {
-            throw new NotImplementedException("page numbering");
-        }
-
         public PDFDigitalSignature AddSignature(X509Certificate2 certificate, PDFPage page, RectangleF rect)
         {
             throw new NotImplementedException("signatures");
@@ -225,9 +222,11 @@ namespace PDFTech
                     using (XGraphics g = XGraphics.FromPdfPage(pdfPage))
                     {
                         g.ScaleTransform(0.75); // draw in pixels
+                        RenderFurniture(g, i, false);
                         PageHeader.Render(g);
                         PageFooter.Render(g);
                         pages[i].Body.Render(g);
+                        RenderFurniture(g, i, true);
                     }
                     RaiseProgress(ProgressStage.psProgressing, (i + 1) * 100 / pages.Count, i + 1);
                 }
