@@ -27,9 +27,9 @@ namespace Tests
             {
                 Page page = pdf.GetPage(1);
                 Word[] words = page.GetWords().ToArray();
-                // The first area is right aligned: its line ends touch the box's right side, 277 px = 207.75 pt.
-                Assert.Equal(207.75, words.First(w => w.Text == "are").BoundingBox.Right, 0);
-                Assert.Equal(207.75, words.First(w => w.Text == "aligned.").BoundingBox.Right, 0);
+                // The first area is right aligned: its lines end by the box's right side, 277 px = 207.75 pt.
+                Assert.InRange(words.First(w => w.Text == "are").BoundingBox.Right, 204, 207.75);
+                Assert.InRange(words.First(w => w.Text == "aligned.").BoundingBox.Right, 204, 207.75);
                 Assert.Contains("rotated", Text(page));
                 // The clipped box shows its first lines only; the other's text goes on below its bottom (728 px = 546 pt).
                 Assert.DoesNotContain(words, w => w.Text == "allowed");

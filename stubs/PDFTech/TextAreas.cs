@@ -9,29 +9,31 @@ namespace PDFTech
 {
     public partial class Canvas
     {
+        const double AreaPadding = 3;
+
         public void AddTextArea(RectangleF rect, string text, bool clip)
         {
             AddTextArea(rect, text, clip, false, 0);
         }
 
-        // Wraps the text in the rectangle with the current font, alignment, indent and line spacing. Clipped, only
-        // the lines that fit are written; else the lines go on below the rectangle. The area and its border turn
-        // by angle degrees counter-clockwise around the rectangle's centre, as DrawRotetedRect turns a rectangle.
+        // Wraps the text inside the rectangle, less a small padding, with the current font, alignment, indent and line
+        // spacing. Clipped, only the lines that fit are written; else the lines go on below the rectangle. The area and
+        // its border turn by angle degrees counter-clockwise around the rectangle's centre, as DrawRotetedRect does.
         public void AddTextArea(RectangleF rect, string text, bool clip, bool border, double angle)
         {
             double x = PageX(rect.X), y = PageY(rect.Y), w = Document.ToPx(rect.Width), h = Document.ToPx(rect.Height);
             int start = drawing.Count;
             XFont font = Font();
-            double lineHeight = font.GetHeight() + lineSpacing, top = 0;
+            double lineHeight = font.GetHeight() + lineSpacing, top = AreaPadding, left = x + AreaPadding, width = w - 2 * AreaPadding;
             text = (text ?? "").Replace("\r\n", "\n").Replace('\r', '\n').Replace("\t", "    ");
             foreach (string paragraph in text.Split('\n'))
             {
-                List<string> lines = Wrap(paragraph, font, w, firstLineIndent);
+                List<string> lines = Wrap(paragraph, font, width, firstLineIndent);
                 for (int i = 0; i < lines.Count; i++, top += lineHeight)
                 {
                     if (clip && top + font.GetHeight() > h + 0.01) break;
                     double indent = i == 0 ? firstLineIndent : 0;
-                    WriteLine(lines[i], font, x + indent, y + top + Ascent(font), w - indent, i == lines.Count - 1);
+                    WriteLine(lines[i], font, left + indent, y + top + Ascent(font), width - indent, i == lines.Count - 1);
                 }
             }
             if (border) DrawRectangle(null, new PDFPen(), x, y, w, h);
