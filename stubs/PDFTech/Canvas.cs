@@ -246,6 +246,7 @@ namespace PDFTech
 
         void WriteLine(string line, XFont font, double x, double baseline, double width, bool lastLine)
         {
+            // AutoRight follows the writing direction: right-aligned for right-to-left text, else left; AutoJustified is Justified.
             TextAlign alignment = align;
             if (alignment == TextAlign.AutoRight) alignment = IsRightToLeft(line) ? TextAlign.LINE_ALIGN_RIGHT : TextAlign.Left;
             if (alignment == TextAlign.AutoJustified) alignment = TextAlign.Justified;
