@@ -227,7 +227,6 @@ namespace PDFTech
     {
         readonly List<PDFLayer> layers = new List<PDFLayer>();
         readonly Dictionary<PDFLayer, PdfDictionary> groups = new Dictionary<PDFLayer, PdfDictionary>();
-        PDFWatermark watermark;
         ImageData watermarkImage;
 
         // Every frame of the TIFF on a page of its own, at the top of the body, shrunk to fit it;
