@@ -40,7 +40,7 @@ namespace DoJobs
 			for (int i = 0; i < processes.Length; i++)
 			{
 				Process p = processes[i];
-				if (p.ProcessName.ToLower(System.Globalization.CultureInfo.InvariantCulture) == "texttopdf")
+				if (ProgramName(p).ToLower(System.Globalization.CultureInfo.InvariantCulture) == "texttopdf")
 				{
 					p.Dispose();
 					Thread.Sleep(1000);
@@ -50,6 +50,25 @@ namespace DoJobs
 				{
 					p.Dispose();
 				}
+			}
+		}
+
+		// Under Mono a program runs as "mono Program.exe": its process is named after mono, and the
+		// program is the first .exe in its command line. A process that has exited meanwhile has no name.
+		private static string ProgramName(Process p)
+		{
+			try
+			{
+				string name = p.ProcessName;
+				if (name.StartsWith("mono"))
+					foreach (string arg in File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0'))
+						if (arg.EndsWith(".exe", StringComparison.OrdinalIgnoreCase))
+							return Path.GetFileNameWithoutExtension(arg);
+				return name;
+			}
+			catch (Exception)
+			{
+				return "";
 			}
 		}
 	}

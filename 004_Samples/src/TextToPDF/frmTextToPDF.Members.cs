@@ -215,6 +215,37 @@ namespace TextToPDF
 
 		private void button17_Click_1(object sender, EventArgs e)
 		{
+			// Ask the vendor's site about the loaded PDFTechLib, as the installer does (001_CustomChecks).
+			// N: a newer one exists; it is downloaded beside TextToPDF.exe and DoJobs swaps it in once TextToPDF has exited.
+			System.Reflection.Assembly lib = typeof(PDFDocument).Assembly;
+			string CoreLibFileVersion = System.Diagnostics.FileVersionInfo.GetVersionInfo(lib.Location).FileVersion;
+			string CoreLibraryAssemblyVersion = lib.GetName().Version.ToString();
+			string downloadUrl = @"http://www.vendor.example/CheckMaintenanceRelease.aspx?CoreLibFileVersion=" + CoreLibFileVersion + "&CoreLibraryAssemblyVersion=" + CoreLibraryAssemblyVersion + "&RoyaltyFree&b";
+			try
+			{
+				System.Net.WebClient Webclient = new System.Net.WebClient();
+				string updatedAvailable = Webclient.DownloadString(downloadUrl);
+				if (updatedAvailable == "Y")
+				{
+					MessageBox.Show("Your software is up to date.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					return;
+				}
+				if (updatedAvailable == "N")
+				{
+					Webclient.DownloadFile(@"http://www.vendor.example/PDFTechLib.dll", System.IO.Path.Combine(Application.StartupPath, "PDFTechLib.dll_"));
+					using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\RaldaTro\\TextToPDF"))
+						rk.SetValue("NewVersionAvailable", 1);
+					System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(Application.StartupPath, "DoJobs.exe"));
+					info.WorkingDirectory = Application.StartupPath;
+					System.Diagnostics.Process.Start(info);
+					MessageBox.Show("An updated version of this software has been downloaded.\r\nClose TextToPDF to complete the update.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					return;
+				}
+			}
+			catch
+			{
+			}
+			MessageBox.Show("The software version check cannot be completed.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
 		private void chbSemitransparent_CheckedChanged(object sender, EventArgs e)
