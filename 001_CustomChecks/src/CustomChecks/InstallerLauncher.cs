@@ -17,11 +17,15 @@ namespace CustomChecks
                 FrmInstaller FI = new FrmInstaller();
                 FI.TopMost = true;
                 FI.ShowDialog();
+                Install();
             }
             else
             {
                 if (args != null && args.Length > 0 && args[0] == "u")
+                {
+                    Uninstall();
                     return;
+                }
 
                 FrmInstaller FI = new FrmInstaller();
                 FI.TopMost = true;
@@ -36,7 +40,7 @@ namespace CustomChecks
             {
                 if (VSInstalled())
                 {
-                    Diag.Process.Start(Application.StartupPath + @"\Help\H2Reg.exe", "-u");
+                    Diag.Process.Start(Path.Combine(Application.StartupPath, "Help", "H2Reg.exe"), "-u");
                 }
 
 
@@ -77,7 +81,7 @@ namespace CustomChecks
                 {
                     if (VSInstalled())
                     {
-                        Diag.Process.Start(Application.StartupPath + @"\Help\H2Reg.exe", "-r");
+                        Diag.Process.Start(Path.Combine(Application.StartupPath, "Help", "H2Reg.exe"), "-r");
                     }
                     else
                         MessageBox.Show("Visual Studio is not installed on your computer but the setup will continue.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -125,8 +129,8 @@ namespace CustomChecks
             if (MessageBox.Show("Would you like to run the WinForms demo now?", "JalriDexLib", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
 
-                System.Diagnostics.ProcessStartInfo Processstartinfo = new System.Diagnostics.ProcessStartInfo(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Visual Studio\Projects\RaldaTro-Demos-WinForms\bin\TormeDor.exe");
-                Processstartinfo.WorkingDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Visual Studio\Projects\RaldaTro-Demos-WinForms\bin";
+                System.Diagnostics.ProcessStartInfo Processstartinfo = new System.Diagnostics.ProcessStartInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Visual Studio", "Projects", "RaldaTro-Demos-WinForms", "bin", "TormeDor.exe"));
+                Processstartinfo.WorkingDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Visual Studio", "Projects", "RaldaTro-Demos-WinForms", "bin");
 
                 System.Diagnostics.Process.Start(Processstartinfo);
             }
@@ -134,7 +138,7 @@ namespace CustomChecks
 
         private void WriteASPSolutionFile()
         {
-            string basepath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Visual Studio\Projects\" + "RaldaTro-Demos-ASPNet\\";
+            string basepath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Visual Studio", "Projects", "RaldaTro-Demos-ASPNet") + Path.DirectorySeparatorChar;
             string slnversion = "9.00", vsversion = "2005", targetframework="";
             for (int n = 0; n < 2; n++)
             {
