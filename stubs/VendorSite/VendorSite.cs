@@ -49,12 +49,12 @@ namespace VendorSite
 
             Uri url = new Uri(new Uri("http://www.vendor.example/"), request[1]);
             string page = url.AbsolutePath.TrimStart('/');
-            string status = "200 OK";
+            string status = "200 OK", answer = "";
             byte[] body;
             if (page == "CheckMaintenanceRelease.aspx")
             {
                 // Y: the version asked about is the newest or newer; N: a newer one exists.
-                string answer = new Version(Parameter(url, "CoreLibFileVersion")) >= newest ? "Y" : "N";
+                answer = new Version(Parameter(url, "CoreLibFileVersion")) >= newest ? "Y" : "N";
                 body = Encoding.ASCII.GetBytes(answer);
             }
             else if (page == "uninstall-feedback.aspx")
@@ -69,7 +69,7 @@ namespace VendorSite
                 status = "404 Not Found";
                 body = new byte[0];
             }
-            Console.WriteLine(request[0] + " " + url + " -> " + status + (body.Length == 1 ? " " + (char)body[0] : ""));
+            Console.WriteLine(request[0] + " " + url + " -> " + status + " " + answer);
 
             byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
             stream.Write(head, 0, head.Length);
