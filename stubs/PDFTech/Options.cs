@@ -95,23 +95,19 @@ namespace PDFTech
         public ViewerPreference ViewerPreferences { get; set; }
     }
 
-    public class PDFWatermark
+    public partial class PDFWatermark
     {
         internal PDFWatermark() { }
 
-        public void SetText(string text)
-        {
-            throw new NotImplementedException("watermark");
-        }
+        internal string Picture;
+        internal bool PictureSemitransparent, PictureDiagonal;
 
-        public void SetText(string text, string fontName, Color color, bool semitransparent, bool diagonal)
-        {
-            throw new NotImplementedException("watermark");
-        }
-
+        // The picture drawn in the middle of every page (PDFDocument.DrawWatermarkPicture).
         public void SetPicture(string file, bool semitransparent, bool diagonal)
         {
-            throw new NotImplementedException("watermark");
+            Picture = file;
+            PictureSemitransparent = semitransparent;
+            PictureDiagonal = diagonal;
         }
     }
 }

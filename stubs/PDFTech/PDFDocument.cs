@@ -34,6 +34,7 @@ namespace PDFTech
         readonly PDFStandards standard;
         readonly PDFViewer viewer = new PDFViewer();
         readonly List<PDFPage> pages = new List<PDFPage>();
+        readonly PDFWatermark watermark;
         // Page geometry in pixels; Width and Height after orientation.
         internal readonly double Width, Height, Left, Top, Right, Bottom;
         internal double HeaderTop = 24;
@@ -53,6 +54,7 @@ namespace PDFTech
             if ((options.Viewer.ViewerPreferences & ViewerPreference.SubmitViaHTML) != 0) throw new NotImplementedException("forms");
             this.fileName = fileName;
             standard = options.ComplianceStandard;
+            watermark = options.Watermark;
             viewer.PageMode = options.Viewer.PageMode;
             viewer.PageLayout = options.Viewer.PageLayout;
             viewer.ViewerPreferences = options.Viewer.ViewerPreferences;
@@ -125,16 +127,6 @@ namespace PDFTech
             throw new NotImplementedException("loading PDF");
         }
 
-        public void TiffToPDF(string fileName)
-        {
-            throw new NotImplementedException("TIFF import");
-        }
-
-        public PageNumberingRange AddNumberingRange(int startPageIndex, int firstNumber)
-        {
-            throw new NotImplementedException("page numbering");
-        }
-
         public PDFDigitalSignature AddSignature(X509Certificate2 certificate, PDFPage page, RectangleF rect)
         {
             throw new NotImplementedException("signatures");
@@ -143,11 +135,6 @@ namespace PDFTech
         public PDFDigitalSignature AddSignature(string certificateSubjectName, StoreName storeName, PDFPage page, RectangleF rect)
         {
             throw new NotImplementedException("signatures");
-        }
-
-        public PDFLayer AddLayer(string name)
-        {
-            throw new NotImplementedException("layers");
         }
 
         public PDFMetaDataSchema AddSchema()
@@ -184,14 +171,18 @@ namespace PDFTech
                     using (XGraphics g = XGraphics.FromPdfPage(pdfPage))
                     {
                         g.ScaleTransform(0.75); // draw in pixels
+                        DrawWatermarkPicture(g);
+                        RenderFurniture(g, i, false);
                         PageHeader.Render(g);
                         PageFooter.Render(g);
                         pages[i].Body.Render(g);
+                        RenderFurniture(g, i, true);
                     }
                     RaiseProgress(ProgressStage.psProgressing, (i + 1) * 100 / pages.Count, i + 1);
                 }
                 WriteActions(pdf);
                 RaiseProgress(ProgressStage.psFinishing, 100, pages.Count);
+                FinishImagesAndLayers(pdf);
                 pdf.Save(fileName);
                 RaiseProgress(ProgressStage.psCompleted, 100, pages.Count);
             }
