@@ -36,6 +36,10 @@ namespace Tests
                 double middle = pdf.GetPage(1).Width / 2;
                 Assert.Contains(words, w => w.BoundingBox.Right < middle);
                 Assert.Contains(words, w => w.BoundingBox.Left > middle);
+                // Justified: most lines of the left column end at its right edge.
+                var ends = pdf.GetPage(1).GetWords().Where(w => w.BoundingBox.Right < middle)
+                    .GroupBy(w => Math.Round(w.BoundingBox.Bottom)).Select(line => line.Max(w => w.BoundingBox.Right)).ToList();
+                Assert.True(ends.Count(e => e > ends.Max() - 1) > ends.Count / 2);
             }
             PdfDocument doc = PdfReader.Open(path, PdfDocumentOpenMode.Import);
             Assert.True(doc.PageCount >= 2);
