@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Collections;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using PDFTech;
 
@@ -32,8 +33,10 @@ namespace TextToPDF
 
 		#region Security and compliance
 
-		private string OwnerPassword { get { return txtOwnerPass.Text; } }
-		private string UserPassword { get { return txtUserPass.Text; } }
+		// The passwords apply while "Encrypt this document" is checked and PDF/A is not chosen.
+		private bool Encrypting { get { return chbProtectionEnabled.Checked && ProtectionEnabled; } }
+		private string OwnerPassword { get { return Encrypting ? txtOwnerPass.Text : ""; } }
+		private string UserPassword { get { return Encrypting ? txtUserPass.Text : ""; } }
 		private EncryptionKeySize Keysize
 		{
 			get { return rb128bit.Checked ? EncryptionKeySize.Encryption128Bit : EncryptionKeySize.Encryption40Bit; }
@@ -194,31 +197,197 @@ namespace TextToPDF
 
 		#endregion
 
+		// Sets up what the handlers rely on; crOptions first, as selecting anything fires them.
 		private void frmTextToPDF_Load(object sender, EventArgs e)
 		{
 			crOptions = new PDFCreationOptions();
 			doc = new PDFDocument("", crOptions);
+			range = null;
 			data = new Hashtable();
+
+			headerfont = new Font("Arial", 10);
+			footerfont = new Font("Arial", 10);
+			bodyfont = new Font("Arial", 12);
+			numberingfont = new Font("Arial", 10);
+			logoFont = new Font("Arial", 36, FontStyle.Bold);
+			HeaderCharset = (Charset)headerfont.GdiCharSet;
+			FooterCharset = (Charset)footerfont.GdiCharSet;
+			BodyCharset = (Charset)bodyfont.GdiCharSet;
+			logoCharset = (Charset)logoFont.GdiCharSet;
+			WatermarkFontName = "Arial";
+			headercolor = footercolor = bodycolor = numberingcolor = Color.Black;
+			logoColor = Color.Gray;
+			WatermarkColor = Color.LightGray;
+			stampBorderColor = Color.Red;
+			fontDialog1.Font = headerfont;
+			fontDialog2.Font = footerfont;
+			fontDialog3.Font = bodyfont;
+			fontDialog4.Font = numberingfont;
+			fontDialog5.Font = logoFont;
+			fontDialog6.Font = new Font(WatermarkFontName, 10);
+			colorDialog1.Color = headercolor;
+			colorDialog2.Color = footercolor;
+			colorDialog3.Color = bodycolor;
+			colorDialog4.Color = numberingcolor;
+			colorDialog5.Color = logoColor;
+			colorDialog6.Color = WatermarkColor;
+			colorDialog7.Color = stampBorderColor;
+			lblHeaderFont.Text = FontText(headerfont);
+			lblFooterFont.Text = FontText(footerfont);
+			lblBodyFont.Text = FontText(bodyfont);
+			lblNumberingFont.Text = FontText(numberingfont);
+			lblLogoFont.Text = FontText(logoFont);
+			lblWatermarkFont.Text = "Font name: " + WatermarkFontName;
+			lblHeaderColor.Text = "Font color: " + headercolor.ToString();
+			lblFooterColor.Text = "Font color: " + footercolor.ToString();
+			lblBodyColor.Text = "Font color: " + bodycolor.ToString();
+			lblNumberingColor.Text = "Font color: " + numberingcolor.ToString();
+			lblLogoColor.Text = "Font color: " + logoColor.ToString();
+			lblWatermarkColor.Text = "Font color: " + WatermarkColor.ToString();
+			lblStampColor.Text = "Border color: " + stampBorderColor.ToString();
+
+			FillEnum(cmbMeasure, typeof(UnitOfMeasure));
+			FillEnum(cmbPageSize, typeof(PDFPageSize));
+			FillEnum(cmbHeaderAlignment, typeof(TextAlign));
+			FillEnum(cmbFooteralignment, typeof(TextAlign));
+			FillEnum(comboBox7, typeof(TextAlign));
+			FillEnum(comboBox8, typeof(NumberingStyle));
+			FillEnum(comboBox10, typeof(VertJust));
+			FillEnum(comboBox9, typeof(HorJust));
+			FillEnum(cmbLogoVerticalAl, typeof(VertJust));
+			FillEnum(cmbLogoHorAl, typeof(HorJust));
+			FillEnum(cmbStampVertAl, typeof(VertJust));
+			FillEnum(cmbStampHorAl, typeof(HorJust));
+			FillEnum(cmbStampIcon, typeof(RubberStampAnnotationIcon));
+			clbCriptoOptions.Items.AddRange(new object[] { "Allow Printing", "Allow Modify Contents", "Allow Copy",
+				"Allow Modify Annotations", "Allow Fill In", "Allow Screen Readers", "Allow Assembly", "Allow Degraded Printing" });
+			clbStampFlags.Items.AddRange(new object[] { "Invisible", "Hidden", "Print", "No Zoom", "No Rotate", "No View", "Read Only" });
+
+			cmbMeasure.SelectedItem = UnitOfMeasure.Inch;
+			cmbPageSize.SelectedItem = PDFPageSize.Letter;
+			cmbLayout.SelectedIndex = 0;
+			cmbPageMode.SelectedIndex = 0;
+			comboBox1.SelectedIndex = 0;
+			comboBox3.SelectedIndex = 0;
+			cmbColumn.SelectedIndex = 0;
+			comboBox2.SelectedItem = StoreName.My.ToString();
+			cmbHeaderAlignment.SelectedItem = TextAlign.Center;
+			cmbFooteralignment.SelectedItem = TextAlign.Center;
+			comboBox7.SelectedItem = TextAlign.Left;
+			comboBox8.SelectedIndex = 0;
+			comboBox10.SelectedItem = VertJust.vjtBottom;
+			comboBox9.SelectedItem = HorJust.hjtMiddle;
+			cmbLogoVerticalAl.SelectedItem = VertJust.vjtCenter;
+			cmbLogoHorAl.SelectedItem = HorJust.hjtMiddle;
+			cmbStampVertAl.SelectedItem = VertJust.vjtTop;
+			cmbStampHorAl.SelectedItem = HorJust.hjtRight;
+			cmbStampIcon.SelectedItem = RubberStampAnnotationIcon.rsaiNone;
+
+			numericUpDown14.Minimum = 1;
+			numericUpDown14.Value = 1;
+			numericUpDown13.Maximum = 10000;
+			numericUpDown13.Value = 1;
+			numericUpDown11.Minimum = numericUpDown12.Minimum = -1000;
+			numericUpDown11.Maximum = numericUpDown12.Maximum = 1000;
+			nmLogoOpacity.Value = 100;
+			nmStampOpacity.Value = 100;
+			nmLogoExplicitValue.Value = 100;
+			nmStampWidth.Value = 2;
+			nmStampHeight.Value = 1;
+
+			radioButton1.Checked = true;
+			rbPortrait.Checked = true;
+			rb128bit.Checked = true;
+			rdLogoFromText.Checked = true;
+			rdLogoFittoPage.Checked = true;
+			rdWatermarkfromText.Checked = true;
+			rdStampFirstPage.Checked = true;
+			chbProtectionEnabled_CheckedChanged(this, EventArgs.Empty);
+			checkBox7_CheckedChanged(this, EventArgs.Empty);
+			radioButton4_CheckedChanged(this, EventArgs.Empty);
+			rdWatermarkFromFile_CheckedChanged(this, EventArgs.Empty);
+			radioButton7_CheckedChanged(this, EventArgs.Empty);
+			button3.Enabled = false;
+			button10.Enabled = false;
+		}
+
+		// One item per value of the enum, in value order: the settings loader sets SelectedIndex to the value.
+		private static void FillEnum(ComboBox combo, Type type)
+		{
+			foreach (object value in Enum.GetValues(type))
+				if (combo.Items.Count == 0 || Convert.ToInt32(combo.Items[combo.Items.Count - 1]) != Convert.ToInt32(value))
+					combo.Items.Add(value);
+		}
+
+		private static string FontText(Font font)
+		{
+			return "Font name: " + font.Name + " size: " + font.Size.ToString() + " style: " + font.Style.ToString();
 		}
 
 		private void frmTextToPDF_FormClosed(object sender, FormClosedEventArgs e)
 		{
+			if (progress != null && !progress.IsDisposed)
+				progress.Close();
 		}
 
+		// Generate PDF: fills the fields GeneratePDF reads that no handler fills, then checks and converts.
 		private void button1_Click(object sender, EventArgs e)
 		{
+			CriptoOptions = 0;
+			if (Encrypting)
+				foreach (object item in clbCriptoOptions.CheckedItems)
+					CriptoOptions |= ConvertToCripto(item.ToString().Replace(" ", ""));
+			// The stamp flags are the PDF annotation flag bits 1 to 7, in the list's order.
+			stampFlag = 0;
+			foreach (int index in clbStampFlags.CheckedIndices)
+				stampFlag |= (AnnotationFlag)(1 << index);
+			stampWidth = (double)nmStampWidth.Value;
+			stampHeight = (double)nmStampHeight.Value;
+			if (Check())
+				GeneratePDF();
 		}
 
+		// "..." beside Certificate subject name: chooses a certificate of the current user's store named in
+		// comboBox2 and puts its subject name where GeneratePDF passes it to AddSignature.
 		private void button12_Click(object sender, EventArgs e)
 		{
+			StoreName storeName = (StoreName)Enum.Parse(typeof(StoreName), comboBox2.SelectedItem.ToString());
+			X509Store store = new X509Store(storeName, StoreLocation.CurrentUser);
+			store.Open(OpenFlags.ReadOnly);
+			X509Certificate2Collection certificates = store.Certificates;
+			store.Close();
+			using (Form dialog = new Form())
+			{
+				ListBox list = new ListBox();
+				list.Dock = DockStyle.Fill;
+				foreach (X509Certificate2 certificate in certificates)
+					list.Items.Add(certificate.GetNameInfo(X509NameType.SimpleName, false) + "  (issued by " +
+						certificate.GetNameInfo(X509NameType.SimpleName, true) + ", valid to " + certificate.NotAfter.ToShortDateString() + ")");
+				Button ok = new Button();
+				ok.Text = "OK";
+				ok.DialogResult = DialogResult.OK;
+				ok.Dock = DockStyle.Bottom;
+				list.DoubleClick += delegate { dialog.DialogResult = DialogResult.OK; };
+				dialog.Text = "Certificates in " + storeName.ToString();
+				dialog.StartPosition = FormStartPosition.CenterParent;
+				dialog.ClientSize = new Size(420, 200);
+				dialog.Controls.Add(list);
+				dialog.Controls.Add(ok);
+				dialog.AcceptButton = ok;
+				if (dialog.ShowDialog(this) == DialogResult.OK && list.SelectedIndex >= 0)
+					textBox13.Text = certificates[list.SelectedIndex].GetNameInfo(X509NameType.SimpleName, false);
+			}
 		}
 
 		private void button17_Click_1(object sender, EventArgs e)
 		{
 		}
 
+		// PDF/A allows no transparency: the check is refused while PDF/A is chosen.
 		private void chbSemitransparent_CheckedChanged(object sender, EventArgs e)
 		{
+			if (radioButton2.Checked && chbSemitransparent.Checked)
+				chbSemitransparent.Checked = false;
 		}
 	}
 }
