@@ -34,7 +34,7 @@ namespace TextToPDF
 			}
 			else
 			{
-				using (StreamReader reader = new StreamReader(new FileStream(TextFileName, FileMode.Open), Encoding.Default)) 
+				using (StreamReader reader = new StreamReader(new FileStream(TextFileName, FileMode.Open), Encoding.GetEncoding(1252))) 
 				{
 					contentText = reader.ReadToEnd() ;
 				}

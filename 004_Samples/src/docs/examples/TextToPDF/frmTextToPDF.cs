@@ -192,9 +192,9 @@ namespace TextToPDF
 				txtTextFileName.Text = openFileDialog1.FileName;
 				System.IO.FileInfo info = new System.IO.FileInfo(txtTextFileName.Text);
 				String pdfPath = info.DirectoryName;
-				if (pdfPath.EndsWith("\\"))
-					pdfPath = pdfPath.Replace("\\", "");
-				String pdfName = pdfPath + "\\" + info.Name.Replace(info.Extension, "") + ".pdf";
+				if (pdfPath.EndsWith("/"))
+					pdfPath = pdfPath.Replace("/", "");
+				String pdfName = pdfPath + "/" + info.Name.Replace(info.Extension, "") + ".pdf";
 				txtPDFfilename.Text  = pdfName;
 				saveFileDialog1.FileName = txtPDFfilename.Text;
 			}
