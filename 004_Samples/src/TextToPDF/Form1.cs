@@ -50,6 +50,7 @@ namespace TextToPDF
                         nr.Read();
                         bool.TryParse(nr.Value, out blnValue);
                         this.radioButton2.Checked = blnValue;
+                        this.radioButton1.Checked = !blnValue;
                     }
                 }
 
@@ -102,6 +103,7 @@ namespace TextToPDF
                         bool first = true;
                         string strName, strValue;
                         this.listView1.Items.Clear();
+                        this.data.Clear();
                         
                         while (true)
                         {
@@ -113,6 +115,7 @@ namespace TextToPDF
                             newitem.Text = nr.GetAttribute("Name");
                             newitem.SubItems.Add(nr.GetAttribute("Value"));
                             this.listView1.Items.Add(newitem);                        
+                            this.data[newitem.Text] = newitem.SubItems[1].Text;
                         }
                         
                     }
@@ -134,6 +137,7 @@ namespace TextToPDF
                         nr.Read();
                         bool.TryParse(nr.Value, out blnValue);
                         this.rbPortrait.Checked = blnValue;
+                        this.rbLandscape.Checked = !blnValue;
                     }
 
                     if ((nr.Name == "PageLayout") && (nr.NodeType == XmlNodeType.Element))
@@ -150,7 +154,7 @@ namespace TextToPDF
 
                     if ((nr.Name == "ViewerPreferences") && (nr.NodeType == XmlNodeType.Element))
                     {
-                        this.clbViewerPreferences.ClearSelected();
+                        for (int i = 0; i < this.clbViewerPreferences.Items.Count; i++) this.clbViewerPreferences.SetItemChecked(i, false);
                         while (true)
                         {
                             nr.Read();
@@ -246,6 +250,7 @@ namespace TextToPDF
                         nr.Read();
                         bool.TryParse(nr.Value, out blnValue);
                         this.rb128bit.Checked = blnValue;
+                        this.rb40bit.Checked = !blnValue;
                     }
 
                     if ((nr.Name == "OpenPassword") && (nr.NodeType == XmlNodeType.Element))
@@ -264,7 +269,7 @@ namespace TextToPDF
 
                     if ((nr.Name == "CriptoOptions") && (nr.NodeType == XmlNodeType.Element))
                     {
-                        this.clbCriptoOptions.ClearSelected();
+                        for (int i = 0; i < this.clbCriptoOptions.Items.Count; i++) this.clbCriptoOptions.SetItemChecked(i, false);
                         while (true)
                         {
                             nr.Read();
@@ -606,6 +611,7 @@ namespace TextToPDF
                         nr.Read();
                         bool.TryParse(nr.Value, out blnValue);
                         this.rdLogoFromFile.Checked = blnValue;
+                        this.rdLogoFromText.Checked = !blnValue;
                     }
 
                     if ((nr.Name == "FileName") && (nr.NodeType == XmlNodeType.Element))
@@ -673,6 +679,7 @@ namespace TextToPDF
                         nr.Read();
                         bool.TryParse(nr.Value, out blnValue);
                         this.rdLogoUseExplicitValue.Checked = blnValue;
+                        this.rdLogoFittoPage.Checked = !blnValue;
                     }
 
                     if ((nr.Name == "ExplicitValue") && (nr.NodeType == XmlNodeType.Element))
@@ -708,6 +715,7 @@ namespace TextToPDF
                         nr.Read();
                         bool.TryParse(nr.Value, out blnValue);
                         this.rdWatermarkFromFile.Checked = blnValue;
+                        this.rdWatermarkfromText.Checked = !blnValue;
                     }
 
                     if ((nr.Name == "FileName") && (nr.NodeType == XmlNodeType.Element))
@@ -793,7 +801,7 @@ namespace TextToPDF
 
                     if ((nr.Name == "Flags") && (nr.NodeType == XmlNodeType.Element))
                     {
-                        this.clbStampFlags.ClearSelected();
+                        for (int i = 0; i < this.clbStampFlags.Items.Count; i++) this.clbStampFlags.SetItemChecked(i, false);
                         while (true)
                         {
                             nr.Read();
@@ -834,6 +842,7 @@ namespace TextToPDF
                         nr.Read();
                         bool.TryParse(nr.Value, out blnValue);
                         this.rdStampAllPages.Checked = blnValue;
+                        this.rdStampFirstPage.Checked = !blnValue;
                     }
 
                     if ((nr.Name == "CustomY") && (nr.NodeType == XmlNodeType.Element))

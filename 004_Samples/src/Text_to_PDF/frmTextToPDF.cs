@@ -67,6 +67,8 @@ namespace TextToPDF
 
 			if (this.radioButton2.Checked)
 				crOptions.ComplianceStandard = PDFStandards.psStandardPDFA ;
+			else
+				crOptions.ComplianceStandard = PDFStandards.PDF14 ;
 		
 			crOptions.UnitOfMeasure = Measure ;
 			crOptions.LeftMargin = LeftMargin;
