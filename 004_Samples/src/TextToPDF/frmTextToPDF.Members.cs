@@ -354,7 +354,7 @@ namespace TextToPDF
 			StoreName storeName = (StoreName)Enum.Parse(typeof(StoreName), comboBox2.SelectedItem.ToString());
 			X509Store store = new X509Store(storeName, StoreLocation.CurrentUser);
 			store.Open(OpenFlags.ReadOnly);
-			X509Certificate2Collection certificates = store.Certificates;
+			X509Certificate2Collection certificates = new X509Certificate2Collection(store.Certificates);
 			store.Close();
 			using (Form dialog = new Form())
 			{
