@@ -316,14 +316,14 @@ namespace TextToPDF
 			switch (stampVerticalAlignment)
 			{
 				case VertJust.vjtTop :
-					y = -doc.PageSetupInfo.LeftMargin + 36 ;
+					y = -doc.PageSetupInfo.TopMargin + 36 ;
 					break ;
 				case VertJust.vjtCenter :
-					y  = (doc.PageSetupInfo.PageHeight - doc.PageSetupInfo.TopMargin - this.stampHeight)/2 ;
+					y  = (doc.PageSetupInfo.PageHeight - doc.PageSetupInfo.TopMargin - stamph)/2 ;
 					break ;
 				case VertJust.vjtBottom :
 					y = doc.PageSetupInfo.PageHeight - doc.PageSetupInfo.TopMargin - doc.PageSetupInfo.BottomMargin-
-						this.stampHeight ;
+						stamph ;
 					break ;
 			}
 			switch (stampHorizontalAlignment)
@@ -332,16 +332,16 @@ namespace TextToPDF
 					x = -doc.PageSetupInfo.LeftMargin + 10 ;
 							break ;
 				case HorJust.hjtMiddle :
-					x = (doc.PageSetupInfo.PageWidth - doc.PageSetupInfo.LeftMargin  - this.stampWidth) /2 ;
+					x = (doc.PageSetupInfo.PageWidth - doc.PageSetupInfo.LeftMargin  - stampw) /2 ;
 					break ;
 				case HorJust.hjtRight:
 					x = doc.PageSetupInfo.PageWidth - doc.PageSetupInfo.LeftMargin - doc.PageSetupInfo.RightMargin  - 
-						this.stampWidth ;
+						stampw ;
 					break;
 			}
 			// Update values based on custom offset
-			x = x + (double) this.nmStampCustomX.Value;
-			y = y + (double) this.nmStampCustomY.Value;
+			x = x + ConvertToPixel(saveUnit, 72, (double) this.nmStampCustomX.Value);
+			y = y + ConvertToPixel(saveUnit, 72, (double) this.nmStampCustomY.Value);
 				
 
 			RectangleF rect = new RectangleF((float) x, (float) y, stampw, stamph) ;
