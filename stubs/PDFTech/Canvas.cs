@@ -172,11 +172,6 @@ namespace PDFTech
             throw new NotImplementedException("metafiles");
         }
 
-        public PDFRubberStampAnnotation AddRubberStampAnnotation(string caption, string text, RubberStampAnnotationIcon icon, RectangleF rect)
-        {
-            throw new NotImplementedException("annotations");
-        }
-
         public void DrawTable(Table table)
         {
             throw new NotImplementedException("tables");

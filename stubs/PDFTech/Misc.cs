@@ -74,25 +74,4 @@ namespace PDFTech
         public string Name { get; set; }
         public bool StoreSchemaInDocInfo { get; set; }
     }
-
-    // Opens an existing PDF to inspect it.
-    public class PDFOperation
-    {
-        public PDFOperation(string fileName, string password)
-        {
-            throw new NotImplementedException("PDF/A check");
-        }
-
-        public string Error { get; private set; }
-
-        public bool IsContainingPDFALabel()
-        {
-            throw new NotImplementedException("PDF/A check");
-        }
-
-        public void Close()
-        {
-            throw new NotImplementedException("PDF/A check");
-        }
-    }
 }

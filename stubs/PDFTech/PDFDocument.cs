@@ -47,10 +47,7 @@ namespace PDFTech
 
         public PDFDocument(string fileName, PDFCreationOptions options)
         {
-            if (!string.IsNullOrEmpty(options.TemplateFileName)) throw new NotImplementedException("templates");
-            if (!string.IsNullOrEmpty(options.UserPassword) || !string.IsNullOrEmpty(options.OwnerPassword) || options.ProtectionOptions != 0)
-                throw new NotImplementedException("encryption");
-            if ((options.Viewer.ViewerPreferences & ViewerPreference.SubmitViaHTML) != 0) throw new NotImplementedException("forms");
+            KeepOptions(options);
             this.fileName = fileName;
             standard = options.ComplianceStandard;
             viewer.PageMode = options.Viewer.PageMode;
@@ -100,11 +97,6 @@ namespace PDFTech
             set { throw new NotImplementedException("actions"); }
         }
 
-        public PDFAcroForm AcroForm
-        {
-            get { throw new NotImplementedException("forms"); }
-        }
-
         internal double ToPx(double value) { return Units.ToPx(value, UnitOfMeasure); }
 
         internal double FromPx(double px) { return Units.FromPx(px, UnitOfMeasure); }
@@ -131,11 +123,6 @@ namespace PDFTech
 
         public void LoadPdf(string fileName) { LoadPdf(fileName, ""); }
 
-        public void LoadPdf(string fileName, string password)
-        {
-            throw new NotImplementedException("loading PDF");
-        }
-
         public void TiffToPDF(string fileName)
         {
             throw new NotImplementedException("TIFF import");
@@ -154,16 +141,6 @@ namespace PDFTech
         public PageNumberingRange AddNumberingRange(int startPageIndex, int firstNumber)
         {
             throw new NotImplementedException("page numbering");
-        }
-
-        public PDFDigitalSignature AddSignature(X509Certificate2 certificate, PDFPage page, RectangleF rect)
-        {
-            throw new NotImplementedException("signatures");
-        }
-
-        public PDFDigitalSignature AddSignature(string certificateSubjectName, StoreName storeName, PDFPage page, RectangleF rect)
-        {
-            throw new NotImplementedException("signatures");
         }
 
         public PDFAction CreatePDFURLAction(string url)
@@ -191,11 +168,6 @@ namespace PDFTech
             throw new NotImplementedException("layers");
         }
 
-        public PDFMetaDataSchema AddSchema()
-        {
-            throw new NotImplementedException("XMP metadata");
-        }
-
         // Writes the PDF; false and Error on failure, never throws.
         public bool Save()
         {
@@ -205,7 +177,7 @@ namespace PDFTech
                 if (string.IsNullOrEmpty(fileName)) throw new ArgumentException("No output file name was given.");
                 if (pages.Count == 0) throw new InvalidOperationException("The document has no pages.");
                 RaiseProgress(ProgressStage.psStarting, 0, 0);
-                var pdf = new PdfDocument();
+                PdfDocument pdf = loaded ?? new PdfDocument();
                 pdf.Version = standard == PDFStandards.PDF12 ? 12 : standard == PDFStandards.PDFv15 ? 15 : 14;
                 if (DocumentInfo.Title != null) pdf.Info.Title = DocumentInfo.Title;
                 if (DocumentInfo.Author != null) pdf.Info.Author = DocumentInfo.Author;
@@ -215,24 +187,26 @@ namespace PDFTech
                 pdf.PageMode = ToPdf(viewer.PageMode);
                 pdf.PageLayout = (PdfPageLayout)(int)viewer.PageLayout;
                 if ((viewer.ViewerPreferences & ViewerPreference.FitWindow) != 0) pdf.ViewerPreferences.FitWindow = true;
+                PrepareSave(pdf);
                 for (int i = 0; i < pages.Count; i++)
                 {
                     RaiseProgress(ProgressStage.psCreatingPage, i * 100 / pages.Count, i + 1);
                     if (Aborted) throw new OperationCanceledException("The document was aborted.");
-                    PdfPage pdfPage = pdf.AddPage();
-                    pdfPage.Width = XUnit.FromPoint(Width * 0.75);
-                    pdfPage.Height = XUnit.FromPoint(Height * 0.75);
+                    PdfPage pdfPage = AddPdfPage(pdf, i);
                     using (XGraphics g = XGraphics.FromPdfPage(pdfPage))
                     {
                         g.ScaleTransform(0.75); // draw in pixels
+                        DrawTemplate(g);
                         PageHeader.Render(g);
                         PageFooter.Render(g);
                         pages[i].Body.Render(g);
                     }
                     RaiseProgress(ProgressStage.psProgressing, (i + 1) * 100 / pages.Count, i + 1);
                 }
+                AddAnnotations(pdf);
                 RaiseProgress(ProgressStage.psFinishing, 100, pages.Count);
                 pdf.Save(fileName);
+                AppendMetadata(pdf);
                 RaiseProgress(ProgressStage.psCompleted, 100, pages.Count);
             }
             catch (Exception e)
