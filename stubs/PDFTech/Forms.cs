@@ -80,10 +80,22 @@ namespace PDFTech
             return text;
         }
 
-        // At save: the values go into the fields; flattened, the fields' appearances become page content.
-        internal void Apply()
+        // At save: the values go into the fields; with SubmitViaHTML the form's submit buttons send HTML form data;
+        // flattened, the fields' appearances become page content.
+        internal void Apply(bool submitViaHtml)
         {
             Fields.Apply();
+            foreach (PdfPage page in document.Pages)
+            {
+                PdfArray annots = page.Elements.GetArray("/Annots");
+                for (int i = 0; submitViaHtml && annots != null && i < annots.Elements.Count; i++)
+                {
+                    PdfDictionary widget = annots.Elements.GetDictionary(i);
+                    PdfDictionary action = widget == null ? null : widget.Elements.GetDictionary("/A");
+                    if (action != null && action.Elements.GetName("/S") == "/SubmitForm")
+                        action.Elements.SetInteger("/Flags", action.Elements.GetInteger("/Flags") & ~(32 | 256) | 4); // ExportFormat, not XFDF or PDF
+                }
+            }
             if (!FlattenFormFields) return;
             int n = 0;
             foreach (PdfPage page in document.Pages)

@@ -79,7 +79,7 @@ namespace PDFTech
             }
             for (int i = pdf.PageCount - 1; i >= 0; i--)
                 if (!kept.Contains(pdf.Pages[i])) pdf.Pages.RemoveAt(i);
-            acroForm.Apply();
+            acroForm.Apply((viewer.ViewerPreferences & ViewerPreference.SubmitViaHTML) != 0);
         }
     }
 }
