@@ -53,7 +53,9 @@ namespace PDFTech
             if (Encrypted)
             {
                 pdf.SecuritySettings.UserPassword = userPassword ?? "";
-                pdf.SecuritySettings.OwnerPassword = ownerPassword ?? "";
+                // Permissions alone still need an owner password: a random one nobody knows.
+                pdf.SecuritySettings.OwnerPassword = string.IsNullOrEmpty(ownerPassword) && string.IsNullOrEmpty(userPassword)
+                    ? Guid.NewGuid().ToString("N") : ownerPassword ?? "";
                 if (keySize == EncryptionKeySize.AES256Encryption_2012) pdf.SecurityHandler.SetEncryptionToV5();
                 else if (keySize == EncryptionKeySize.Encryption128Bit) pdf.SecurityHandler.SetEncryptionToV2With128Bits();
                 else pdf.SecurityHandler.SetEncryptionToV1();

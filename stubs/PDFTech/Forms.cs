@@ -7,6 +7,7 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
+using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.AcroForms;
 
@@ -187,7 +188,16 @@ namespace PDFTech
 
         public string Text { get; set; }
 
-        internal override void Apply() { ((PdfTextField)Field).Text = Text ?? ""; }
+        // Written in the font and size of the field's default appearance (/DA), as a viewer would.
+        internal override void Apply()
+        {
+            var field = (PdfTextField)Field;
+            Match da = Regex.Match(field.Elements.GetString("/DA"), @"/(\S+)\s+([\d.]+)\s+Tf");
+            double size;
+            if (da.Success && double.TryParse(da.Groups[2].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out size) && size > 0)
+                field.Font = new XFont(da.Groups[1].Value == "Helv" ? "Helvetica" : da.Groups[1].Value, size, XFontStyleEx.Regular, XPdfFontOptions.UnicodeDefault);
+            field.Text = Text ?? "";
+        }
     }
 
     public class PDFCheckBox : PDFFormField
