@@ -35,7 +35,7 @@ namespace PDFTech
             {
                 string dict = m.Groups[1].Value;
                 int t = Key(dict, "/T"), v = Key(dict, "/V");
-                if (t < 0 || v < 0 || dict[t] != '(') continue;
+                if (t < 0 || v < 0 || dict[t] != '(' || dict[v] != '(' && dict[v] != '/') continue;
                 PDFFormField field = Fields[PdfString(dict, t)];
                 string value = dict[v] == '(' ? PdfString(dict, v) : Regex.Match(dict.Substring(v), @"^/([^\s/<>\[\]()]*)").Groups[1].Value;
                 var edit = field as PDFEdit;
