@@ -158,6 +158,24 @@ namespace Tests
             }
         }
 
+        // TextToPDF's 128-bit radio button with "deny printing": RC4 with a 128-bit key, printing not permitted.
+        [Fact]
+        public void KeySizeAndProtectionOptionsChooseTheEncryption()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            var options = new PDFCreationOptions { UserPassword = "user", OwnerPassword = "owner" };
+            options.EncryptionKeySize = EncryptionKeySize.Encryption128Bit;
+            options.ProtectionOptions = PDFCryptoOptions.DenyPrinting;
+            var doc = new PDFDocument(path, options);
+            doc.CurrentPage.Body.AddText("Protected text");
+            Assert.True(doc.Save(), doc.Error);
+
+            Assert.Contains("print:no", Run("pdfinfo", "-upw user \"" + path + "\""));
+            string file = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(path));
+            Assert.Matches(@"/Filter\s*/Standard[^>]*/Length\s*128", file);
+            File.Delete(path);
+        }
+
         // TextToPDF's PDF/A option with a custom schema kept in the document info: the file's XMP identifies it as PDF/A-1b.
         [Fact]
         public void PdfAWritesThePdfA1bLabelAndTheSchema()
