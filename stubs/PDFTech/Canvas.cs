@@ -144,11 +144,6 @@ namespace PDFTech
             DrawText(text ?? "", font, bx + Document.ToPx(x), by + Document.ToPx(y), dx, dy, angle);
         }
 
-        public PDFRubberStampAnnotation AddRubberStampAnnotation(string caption, string text, RubberStampAnnotationIcon icon, RectangleF rect)
-        {
-            throw new NotImplementedException("annotations");
-        }
-
         internal void Render(XGraphics g)
         {
             foreach (Action<XGraphics> draw in drawing) draw(g);
