@@ -41,7 +41,7 @@ namespace Tests
             {
                 string text = Text(pdf, 1);
                 Assert.Contains("Sample Docs, Inc.", text);
-                Assert.Contains("Lorem ipsum", text);
+                Assert.Contains(string.Join(" ", File.ReadAllText("../Resources/short-lorem.txt").Split(' ').Take(4)), text);
             }
         }
 
