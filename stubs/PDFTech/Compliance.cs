@@ -13,6 +13,7 @@ using System.Xml;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Advanced;
 using PdfSharp.Pdf.IO;
+using PdfSharp.Pdf.Security;
 
 namespace PDFTech
 {
@@ -64,6 +65,17 @@ namespace PDFTech
                     pdf.SecuritySettings.PermitPrint = false;
                     pdf.SecuritySettings.PermitFullQualityPrint = false;
                 }
+                if ((protection & ~PDFCryptoOptions.DenyPrinting) != 0) // Allow options: just what they name is permitted (screen readers: as PDFsharp sets it)
+                {
+                    PdfSecuritySettings s = pdf.SecuritySettings;
+                    s.PermitFullQualityPrint = Allows(PDFCryptoOptions.AllowPrinting);
+                    s.PermitPrint = s.PermitFullQualityPrint || Allows(PDFCryptoOptions.AllowDegradedPrinting);
+                    s.PermitModifyDocument = Allows(PDFCryptoOptions.AllowModifyContents);
+                    s.PermitExtractContent = Allows(PDFCryptoOptions.AllowCopy);
+                    s.PermitAnnotations = Allows(PDFCryptoOptions.AllowModifyAnnotations);
+                    s.PermitFormsFill = Allows(PDFCryptoOptions.AllowFillIn);
+                    s.PermitAssembleDocument = Allows(PDFCryptoOptions.AllowAssembly);
+                }
             }
             if (standard == PDFStandards.PDFA) AddOutputIntent(pdf);
             foreach (PDFMetaDataSchema schema in schemas)
@@ -71,6 +83,8 @@ namespace PDFTech
                     foreach (DictionaryEntry p in schema.Properties)
                         pdf.Info.Elements.SetString("/" + XmlConvert.EncodeLocalName(p.Key.ToString()), Convert.ToString(p.Value) ?? "");
         }
+
+        bool Allows(PDFCryptoOptions option) { return (protection & option) != 0; }
 
         // PDF/A needs an output intent for its device colours: sRGB, with the profile PDFsharp carries.
         static void AddOutputIntent(PdfDocument pdf)

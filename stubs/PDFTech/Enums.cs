@@ -36,18 +36,19 @@ namespace PDFTech
     }
 
     // Values 0..2 are combo indices (settings loader).
+    // HorJust and VertJust: in this order Mono's ToString() gives the plain names that TextToPDF's combos show.
     public enum HorJust
     {
-        Left = 0, TA_LEFT = 0, hjtLeft = 0,
-        Center = 1, TA_CENTER = 1, hjtMiddle = 1,
-        TA_RIGHT = 2, RIGHT = 2, hjtRight = 2
+        TA_LEFT = 0, Left = 0, hjtLeft = 0,
+        TA_CENTER = 1, Center = 1, hjtMiddle = 1,
+        RIGHT = 2, TA_RIGHT = 2, hjtRight = 2
     }
 
     // Values 0..2 are combo indices (settings loader).
     public enum VertJust
     {
-        TOP = 0, TA_TOP = 0, vjtTop = 0,
-        TA_CENTER = 1, Middle = 1, vjtCenter = 1,
+        TA_TOP = 0, TOP = 0, vjtTop = 0,
+        Middle = 1, TA_CENTER = 1, vjtCenter = 1,
         TA_BOTTOM = 2, vjtBottom = 2
     }
 
@@ -132,9 +133,12 @@ namespace PDFTech
     }
 
     [Flags]
+    // TextToPDF matches the Allow names with its check list's items.
     public enum PDFCryptoOptions
     {
-        DenyPrinting = 1
+        DenyPrinting = 1,
+        AllowPrinting = 2, AllowModifyContents = 4, AllowCopy = 8, AllowModifyAnnotations = 16,
+        AllowFillIn = 32, AllowScreenReaders = 64, AllowAssembly = 128, AllowDegradedPrinting = 256
     }
 
     // PDF annotation flag bits.
