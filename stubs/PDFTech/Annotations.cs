@@ -1,6 +1,6 @@
 // Replacement of the vendor's PDFTechLib (not available): written from its callers; hands the PDF work on to PDFsharp.
 // Annotations, signatures and actions: the objects the document returns (stamps and signatures are made in
-// Signing.cs; PDFDocument.Create*Action throws for now).
+// Signing.cs, actions in Actions.cs).
 using System;
 using System.Drawing;
 

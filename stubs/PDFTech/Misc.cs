@@ -1,6 +1,5 @@
 // Replacement of the vendor's PDFTechLib (not available): written from its callers; hands the PDF work on to PDFsharp.
-// Images, page numbering, layers, XMP metadata and the PDF/A check: data objects; drawing and writing them
-// is a later issue (the methods that use them throw for now).
+// Images, layers and XMP metadata schemas: data objects (drawn and written by Images.cs and Compliance.cs).
 using System;
 using System.Collections;
 using System.Collections.Generic;
