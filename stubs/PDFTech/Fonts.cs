@@ -38,8 +38,9 @@ namespace PDFTech
             Add(dejaVu, "verdana", "tahoma", "dejavu sans", "segoe ui");
             Add(dejaVuSerif, "dejavu serif", "georgia");
             Add(dejaVuMono, "dejavu sans mono", "consolas");
-            Add(new[] { "DroidSansFallbackFull", null, null, null }, CjkFamily);
-            Add(new[] { "NanumGothic", "NanumGothicBold", null, null }, KoreanFamily);
+            // Also under the names the font dialog lists (TextToPDF's fonts for Chinese, Japanese and Korean text).
+            Add(new[] { "DroidSansFallbackFull", null, null, null }, CjkFamily, "droid sans fallback");
+            Add(new[] { "NanumGothic", "NanumGothicBold", null, null }, KoreanFamily, "nanumgothic");
         }
 
         static void Add(string[] faces, params string[] names)

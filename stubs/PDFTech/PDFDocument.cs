@@ -35,6 +35,7 @@ namespace PDFTech
         readonly PDFViewer viewer = new PDFViewer();
         readonly List<PDFPage> pages = new List<PDFPage>();
         readonly PDFWatermark watermark;
+        readonly PDFCreationOptions options;
         // Page geometry in pixels; Width and Height after orientation.
         internal readonly double Width, Height, Left, Top, Right, Bottom;
         internal double HeaderTop = 24;
@@ -55,7 +56,7 @@ namespace PDFTech
             viewer.PageMode = options.Viewer.PageMode;
             viewer.PageLayout = options.Viewer.PageLayout;
             viewer.ViewerPreferences = options.Viewer.ViewerPreferences;
-            UnitOfMeasure = options.UnitOfMeasure;
+            this.options = options;
             bool landscape = options.PageOrientation == PDFPageOrientation.Landscape;
             Width = landscape ? options.Height : options.Width;
             Height = landscape ? options.Width : options.Height;
@@ -76,7 +77,8 @@ namespace PDFTech
         public event ProgressEventHandler Progress;
 
         public bool AutoLaunch { get; set; }
-        public UnitOfMeasure UnitOfMeasure { get; set; }
+        // The unit of the options the document was made with: TextToPDF changes crOptions' unit and reads its scratch document in it.
+        public UnitOfMeasure UnitOfMeasure { get { return options.UnitOfMeasure; } set { options.UnitOfMeasure = value; } }
         public string Error { get; private set; }
         public bool Aborted { get; set; }
         public PDFPage CurrentPage { get; internal set; }

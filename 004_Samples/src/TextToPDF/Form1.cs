@@ -340,7 +340,7 @@ namespace TextToPDF
                         float.TryParse(nr.GetAttribute("Size"), System.Globalization.NumberStyles.Any, cInfo.NumberFormat, out Size);
                         PDFFontStyles Style = (PDFFontStyles)Enum.Parse(typeof(PDFTech.PDFFontStyles), nr.GetAttribute("Style"));
                         HeaderCharset = (Charset)Enum.Parse(typeof(PDFTech.Charset), nr.GetAttribute("Charset"));
-                        this.headerfont = new Font(name, Size, ConvertFontStyle(Style));
+                        this.headerfont = new Font(name, Size, (FontStyle)Style);
                         this.fontDialog1.Font = headerfont;
                     }
 
@@ -386,7 +386,7 @@ namespace TextToPDF
                         float.TryParse(nr.GetAttribute("Size"), System.Globalization.NumberStyles.Any, cInfo.NumberFormat, out Size);
                         PDFFontStyles Style = (PDFFontStyles)Enum.Parse(typeof(PDFTech.PDFFontStyles), nr.GetAttribute("Style"));
                         FooterCharset = (Charset)Enum.Parse(typeof(PDFTech.Charset), nr.GetAttribute("Charset"));
-                        this.footerfont = new Font(name, Size, ConvertFontStyle(Style));
+                        this.footerfont = new Font(name, Size, (FontStyle)Style);
                         this.fontDialog2.Font = footerfont;
                     }
 
@@ -447,7 +447,7 @@ namespace TextToPDF
                         float.TryParse(nr.GetAttribute("Size"), System.Globalization.NumberStyles.Any, cInfo.NumberFormat, out Size);
                         PDFFontStyles Style = (PDFFontStyles)Enum.Parse(typeof(PDFTech.PDFFontStyles), nr.GetAttribute("Style"));
                         BodyCharset = (Charset)Enum.Parse(typeof(PDFTech.Charset), nr.GetAttribute("Charset"));
-                        this.bodyfont = new Font(name, Size, ConvertFontStyle(Style));
+                        this.bodyfont = new Font(name, Size, (FontStyle)Style);
                         this.fontDialog3.Font = bodyfont;
                     }
 
@@ -633,7 +633,7 @@ namespace TextToPDF
                         float.TryParse(nr.GetAttribute("Size"), System.Globalization.NumberStyles.Any, cInfo.NumberFormat, out Size);
                         PDFFontStyles Style = (PDFFontStyles)Enum.Parse(typeof(PDFTech.PDFFontStyles), nr.GetAttribute("Style"));
                         logoCharset = (Charset)Enum.Parse(typeof(PDFTech.Charset), nr.GetAttribute("Charset"));
-                        this.logoFont = new Font(name, Size, ConvertFontStyle(Style));
+                        this.logoFont = new Font(name, Size, (FontStyle)Style);
                         this.fontDialog5.Font = logoFont;
                     }
 

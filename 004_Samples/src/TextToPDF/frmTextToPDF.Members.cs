@@ -165,12 +165,15 @@ namespace TextToPDF
 		private double logoExplicitValue { get { return (double)nmLogoExplicitValue.Value; } }
 		private VertJust logoVerticalAlignment { get { return (VertJust)cmbLogoVerticalAl.SelectedIndex; } }
 		private HorJust logoHorizontalAlignment { get { return (HorJust)cmbLogoHorAl.SelectedIndex; } }
+		// The screen's pixels per inch, counted as the form's maths counts document pixels (72d / PixelsPerInch,
+		// ConvertToPixel(unit, 72, ...)): 72 to the inch, where the document's pixel is 1/96 inch. So a picture logo
+		// comes out at its size on the screen.
 		private float PixelsPerInch
 		{
 			get
 			{
 				using (Graphics g = CreateGraphics())
-					return g.DpiX;
+					return g.DpiX * 72 / 96;
 			}
 		}
 
@@ -232,19 +235,9 @@ namespace TextToPDF
 			colorDialog5.Color = logoColor;
 			colorDialog6.Color = WatermarkColor;
 			colorDialog7.Color = stampBorderColor;
-			lblHeaderFont.Text = FontText(headerfont);
-			lblFooterFont.Text = FontText(footerfont);
-			lblBodyFont.Text = FontText(bodyfont);
-			lblNumberingFont.Text = FontText(numberingfont);
-			lblLogoFont.Text = FontText(logoFont);
-			lblWatermarkFont.Text = "Font name: " + WatermarkFontName;
-			lblHeaderColor.Text = "Font color: " + headercolor.ToString();
-			lblFooterColor.Text = "Font color: " + footercolor.ToString();
-			lblBodyColor.Text = "Font color: " + bodycolor.ToString();
-			lblNumberingColor.Text = "Font color: " + numberingcolor.ToString();
-			lblLogoColor.Text = "Font color: " + logoColor.ToString();
-			lblWatermarkColor.Text = "Font color: " + WatermarkColor.ToString();
-			lblStampColor.Text = "Border color: " + stampBorderColor.ToString();
+			ShowFontsAndColors();
+			// Loading settings sets the fonts and colours, not their labels.
+			button16.Click += delegate { ShowFontsAndColors(); };
 
 			FillEnum(cmbMeasure, typeof(UnitOfMeasure));
 			FillEnum(cmbPageSize, typeof(PDFPageSize));
@@ -319,6 +312,23 @@ namespace TextToPDF
 					combo.Items.Add(value);
 		}
 
+		private void ShowFontsAndColors()
+		{
+			lblHeaderFont.Text = FontText(headerfont);
+			lblFooterFont.Text = FontText(footerfont);
+			lblBodyFont.Text = FontText(bodyfont);
+			lblNumberingFont.Text = FontText(numberingfont);
+			lblLogoFont.Text = FontText(logoFont);
+			lblWatermarkFont.Text = "Font name: " + WatermarkFontName;
+			lblHeaderColor.Text = "Font color: " + headercolor.ToString();
+			lblFooterColor.Text = "Font color: " + footercolor.ToString();
+			lblBodyColor.Text = "Font color: " + bodycolor.ToString();
+			lblNumberingColor.Text = "Font color: " + numberingcolor.ToString();
+			lblLogoColor.Text = "Font color: " + logoColor.ToString();
+			lblWatermarkColor.Text = "Font color: " + WatermarkColor.ToString();
+			lblStampColor.Text = "Border color: " + stampBorderColor.ToString();
+		}
+
 		private static string FontText(Font font)
 		{
 			return "Font name: " + font.Name + " size: " + font.Size.ToString() + " style: " + font.Style.ToString();
@@ -341,8 +351,14 @@ namespace TextToPDF
 			stampFlag = 0;
 			foreach (int index in clbStampFlags.CheckedIndices)
 				stampFlag |= (AnnotationFlag)(1 << index);
-			stampWidth = (double)nmStampWidth.Value;
-			stampHeight = (double)nmStampHeight.Value;
+			// ImplementRubberStamp converts the size with ConvertToPixel(unit, 72, ...), 72 pixels to the inch, where the
+			// document's pixel is 1/96 inch: the size is given so that the stamp comes out as entered.
+			double scale = Measure == UnitOfMeasure.Pixel ? 1 : 96d / 72;
+			stampWidth = (double)nmStampWidth.Value * scale;
+			stampHeight = (double)nmStampHeight.Value * scale;
+			// A watermark of an earlier conversion is not kept: ImplementWatermark sets one only when its source is filled in.
+			crOptions.Watermark.SetText(null, null, Color.Empty, false, false);
+			crOptions.Watermark.SetPicture(null, false, false);
 			if (Check())
 				GeneratePDF();
 		}
