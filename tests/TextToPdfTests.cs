@@ -54,6 +54,13 @@ namespace Tests
             return message;
         }
 
+        static string Pdfinfo(string pdf)
+        {
+            using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdfinfo", "\"" + pdf + "\"")
+                { UseShellExecute = false, RedirectStandardOutput = true }))
+                return process.StandardOutput.ReadToEnd();
+        }
+
         static string NewFile(string name)
         {
             Directory.CreateDirectory(Dir);
@@ -63,7 +70,7 @@ namespace Tests
         }
 
         [Fact]
-        public void GeneratesThePdfWithThePageSetupHeaderAndColumns()
+        public void GeneratesThePdfWithTheOptionsOfItsTabs()
         {
             string text = NewFile("notes.txt"), pdf = NewFile("notes.pdf");
             File.WriteAllText(text, string.Concat(Enumerable.Range(1, 80).Select(i => "Line " + i + " of the café notes\r\n")),
@@ -82,6 +89,17 @@ namespace Tests
                 Find<ComboBox>(form, "comboBox1").SelectedItem = "yyyy-mm-dd";
                 Click(form, "button14");
                 Find<ComboBox>(form, "cmbColumn").SelectedIndex = 1;
+                Find<CheckBox>(form, "checkBox7").Checked = true;
+                Find<TextBox>(form, "textBox10").Text = "Page ";
+                Find<CheckBox>(form, "chbProtectionEnabled").Checked = true;
+                Find<TextBox>(form, "txtOwnerPass").Text = Find<TextBox>(form, "textBox2").Text = "owner";
+                Find<CheckedListBox>(form, "clbCriptoOptions").SetItemChecked(0, true); // Allow Printing
+                Find<TextBox>(form, "txtWatermarkText").Text = "DRAFT";
+                Find<ComboBox>(form, "cmbStampIcon").SelectedItem = RubberStampAnnotationIcon.SI_APPROVED;
+                Assert.Null(Click(form, "btnGenerate"));
+                // A second conversion without the watermark leaves it out.
+                Find<TextBox>(form, "txtWatermarkText").Text = "";
+                Find<TextBox>(form, "txtPDFfilename").Text = NewFile("notes2.pdf");
                 Assert.Null(Click(form, "btnGenerate"));
             }
 
@@ -98,7 +116,16 @@ namespace Tests
                 Word[] lines = page.GetWords().Where(w => w.Text == "Line").ToArray();
                 Assert.Equal(108, lines.Min(w => w.BoundingBox.Left), 0);
                 Assert.Contains(lines, w => w.BoundingBox.Left > 504);
+                // The page number under the footer, the watermark, and the stamp at its 2 x 1 inches.
+                Assert.Contains(page.GetWords(), w => w.Text == "1" && w.BoundingBox.Bottom > 0 && w.BoundingBox.Top < 50);
+                Assert.Contains("DRAFT", string.Concat(page.Letters.Select(l => l.Value)));
+                Assert.Equal(144, page.ExperimentalAccess.GetAnnotations().Single().Rectangle.Width, 0);
             }
+            string info = Pdfinfo(pdf);
+            Assert.Contains("print:yes copy:no", info);
+            Assert.Matches(@"/Filter\s*/Standard[^>]*/Length\s*128", Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(pdf)));
+            using (PdfDocument document = PdfDocument.Open(Path.Combine(Dir, "notes2.pdf")))
+                Assert.DoesNotContain("DRAFT", string.Concat(document.GetPage(1).Letters.Select(l => l.Value)));
         }
 
         static string State(Control control)
