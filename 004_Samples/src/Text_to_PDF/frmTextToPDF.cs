@@ -586,7 +586,7 @@ namespace TextToPDF
                     double yy = y;
 					for (int counter2 = 0 ; counter2 < txtLogoText.Lines.Length ; counter2 ++)
 					{
-						doc.Pages[counter].Body.TextOut(x - (cosval - offset2 * sinval) , yy, logoRotation,
+						doc.Pages[counter].Body.TextOut(x - doc.PageSetupInfo.LeftMargin - (cosval - offset2 * sinval) , yy - doc.PageSetupInfo.TopMargin, logoRotation,
 							txtLogoText.Lines[counter2]);
 						offset2 = offset2 + size ;
                         yy = yy + size;
