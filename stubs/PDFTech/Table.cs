@@ -122,8 +122,6 @@ namespace PDFTech
     public partial class Canvas
     {
         const double TableCellPadding = 3;
-        static readonly object CellMeasureLock = new object();
-        static XGraphics cellMeasure;
 
         // Lays the table out from the cursor across the box, going on to the next page when a row does not fit
         // (rows joined by a MergeDown stay together; the header row repeats on each page); the cursor ends below it.
@@ -278,14 +276,14 @@ namespace PDFTech
                     this.align = oldAlign;
                     return used;
                 }
-                XFont font = CellFont(fontName, style, size);
+                XFont font = GetFont(fontName, (int)style, size);
                 double lineHeight = font.GetHeight();
                 List<string> lines = CellLines(cell.Text ?? "", font, iw);
                 XBrush brush = new XSolidBrush(XColor.FromArgb(color.ToArgb()));
                 for (int i = 0; i < lines.Count && paint; i++)
                 {
                     string line = lines[i];
-                    double free = iw - CellWidth(line, font);
+                    double free = iw - TextWidth(line, font);
                     double lx = ix + (align == TextAlignment.Center ? free / 2 : align == TextAlignment.Right ? free : 0), ly = top + i * lineHeight;
                     drawing.Add(g => g.DrawString(line, font, brush, lx, ly, XStringFormats.TopLeft));
                 }
@@ -329,38 +327,12 @@ namespace PDFTech
             return null;
         }
 
-        static XFont CellFont(string name, PDFFontStyles style, double size)
-        {
-            return new XFont(name, size * 4 / 3, (XFontStyleEx)(int)style, XPdfFontOptions.UnicodeDefault);
-        }
-
-        static double CellWidth(string text, XFont font)
-        {
-            lock (CellMeasureLock)
-            {
-                if (cellMeasure == null) cellMeasure = XGraphics.CreateMeasureContext(new XSize(2000, 2000), XGraphicsUnit.Point, XPageDirection.Downwards, null);
-                return cellMeasure.MeasureString(text, font).Width;
-            }
-        }
-
-        // A cell's text in lines that fit the width, broken between words.
-        static List<string> CellLines(string text, XFont font, double width)
+        // A cell's text in lines that fit the width, as body text wraps.
+        List<string> CellLines(string text, XFont font, double width)
         {
             var lines = new List<string>();
             foreach (string paragraph in text.Replace("\r\n", "\n").Split('\n'))
-            {
-                string line = null;
-                foreach (string word in paragraph.Split(' '))
-                {
-                    if (line != null && CellWidth(line + " " + word, font) > width)
-                    {
-                        lines.Add(line);
-                        line = word;
-                    }
-                    else line = line == null ? word : line + " " + word;
-                }
-                lines.Add(line);
-            }
+                lines.AddRange(Wrap(paragraph, font, width, 0));
             return lines;
         }
     }
