@@ -76,7 +76,7 @@ namespace PDFTech
         {
             int number = First + pageIndex - Start;
             string text = PageNumberPrefix + (NumberingStyle == NumberingStyle.RomanLowercase ? Roman(number) : number.ToString()) + PageNumberSuffix;
-            var font = new XFont(string.IsNullOrEmpty(FontFace) ? "Arial" : FontFace, FontSize * 4 / 3, XFontStyleEx.Regular, XPdfFontOptions.UnicodeDefault);
+            XFont font = Canvas.GetFont(string.IsNullOrEmpty(FontFace) ? "Arial" : FontFace, 0, FontSize);
             double width = g.MeasureString(text, font).Width;
             double x = HorizontalAlign == HorJust.Left ? d.Left + horizontalOffset
                 : HorizontalAlign == HorJust.Center ? (d.Left + d.Width - d.Right - width) / 2 + horizontalOffset

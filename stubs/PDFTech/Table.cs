@@ -5,8 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.IO;
 using PdfSharp.Drawing;
 
 namespace PDFTech
@@ -249,10 +247,7 @@ namespace PDFTech
                     double imageWidth = cell.Image.Width * scale, imageHeight = cell.Image.Height * scale;
                     if (paint)
                     {
-                        var stream = new MemoryStream();
-                        cell.Image.Save(stream, ImageFormat.Png);
-                        stream.Position = 0;
-                        XImage image = XImage.FromStream(stream);
+                        XImage image = ImageData.From(cell.Image, ImageCompressionType.FLATE).Image;
                         double ax = ix + (align == TextAlignment.Center ? (iw - imageWidth) / 2 : align == TextAlignment.Right ? iw - imageWidth : 0);
                         drawing.Add(g => g.DrawImage(image, ax, top, imageWidth, imageHeight));
                     }
