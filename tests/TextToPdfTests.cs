@@ -97,12 +97,15 @@ namespace Tests
                 Find<TextBox>(form, "txtWatermarkText").Text = "DRAFT";
                 Find<ComboBox>(form, "cmbStampIcon").SelectedItem = RubberStampAnnotationIcon.SI_APPROVED;
                 Assert.Null(Click(form, "btnGenerate"));
-                // A second conversion without the watermark leaves it out.
+                // A second conversion without the watermark leaves it out; its stamp is moved by 1 x 0.5 inches.
                 Find<TextBox>(form, "txtWatermarkText").Text = "";
+                Find<NumericUpDown>(form, "nmStampCustomX").Value = 1;
+                Find<NumericUpDown>(form, "nmStampCustomY").Value = 0.5m;
                 Find<TextBox>(form, "txtPDFfilename").Text = NewFile("notes2.pdf");
                 Assert.Null(Click(form, "btnGenerate"));
             }
 
+            UglyToad.PdfPig.Core.PdfRectangle stamp;
             using (PdfDocument document = PdfDocument.Open(pdf))
             {
                 Assert.Equal("Quarterly notes", document.Information.Title);
@@ -119,13 +122,21 @@ namespace Tests
                 // The page number under the footer, the watermark, and the stamp at its 2 x 1 inches.
                 Assert.Contains(page.GetWords(), w => w.Text == "1" && w.BoundingBox.Bottom > 0 && w.BoundingBox.Top < 50);
                 Assert.Contains("DRAFT", string.Concat(page.Letters.Select(l => l.Value)));
-                Assert.Equal(144, page.ExperimentalAccess.GetAnnotations().Single().Rectangle.Width, 0);
+                stamp = page.ExperimentalAccess.GetAnnotations().Single().Rectangle;
+                Assert.Equal(144, stamp.Width, 0);
+                Assert.Equal(72, stamp.Height, 0);
             }
             string info = Pdfinfo(pdf);
             Assert.Contains("print:yes copy:no", info);
             Assert.Matches(@"/Filter\s*/Standard[^>]*/Length\s*128", Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(pdf)));
             using (PdfDocument document = PdfDocument.Open(Path.Combine(Dir, "notes2.pdf")))
+            {
                 Assert.DoesNotContain("DRAFT", string.Concat(document.GetPage(1).Letters.Select(l => l.Value)));
+                UglyToad.PdfPig.Core.PdfRectangle moved = document.GetPage(1).ExperimentalAccess.GetAnnotations().Single().Rectangle;
+                Assert.Equal(stamp.Left + 72, moved.Left, 0);
+                Assert.Equal(stamp.Top - 36, moved.Top, 0);
+                Assert.Equal(144, moved.Width, 0);
+            }
         }
 
         static string State(Control control)

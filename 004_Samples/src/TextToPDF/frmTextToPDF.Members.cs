@@ -351,10 +351,8 @@ namespace TextToPDF
 			stampFlag = 0;
 			foreach (int index in clbStampFlags.CheckedIndices)
 				stampFlag |= (AnnotationFlag)(1 << index);
-			// The form counts 72 pixels to the inch (ConvertToPixel(unit, 72, ...) in ImplementRubberStamp and the unit
-			// switch), the document 96: the size is given in the document's pixels, so that the stamp comes out as entered.
-			stampWidth = (double)nmStampWidth.Value * 96 / 72;
-			stampHeight = (double)nmStampHeight.Value * 96 / 72;
+			stampWidth = (double)nmStampWidth.Value;
+			stampHeight = (double)nmStampHeight.Value;
 			// A watermark of an earlier conversion is not kept: ImplementWatermark sets one only when its source is filled in.
 			crOptions.Watermark.SetText(null, null, Color.Empty, false, false);
 			crOptions.Watermark.SetPicture(null, false, false);

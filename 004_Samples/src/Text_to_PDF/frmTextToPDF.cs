@@ -311,8 +311,8 @@ namespace TextToPDF
 			
 			UnitOfMeasure saveUnit = doc.UnitOfMeasure ;
 			doc.UnitOfMeasure = UnitOfMeasure.uomPixels ;
-            int stampw = ConvertToPixel(saveUnit, 72, stampWidth);
-            int stamph = ConvertToPixel(saveUnit, 72, stampHeight);
+            int stampw = ConvertToPixel(saveUnit, 96, stampWidth);
+            int stamph = ConvertToPixel(saveUnit, 96, stampHeight);
 			switch (stampVerticalAlignment)
 			{
 				case VertJust.vjtTop :
@@ -340,8 +340,8 @@ namespace TextToPDF
 					break;
 			}
 			// Update values based on custom offset
-			x = x + ConvertToPixel(saveUnit, 72, (double) this.nmStampCustomX.Value);
-			y = y + ConvertToPixel(saveUnit, 72, (double) this.nmStampCustomY.Value);
+			x = x + ConvertToPixel(saveUnit, 96, (double) this.nmStampCustomX.Value);
+			y = y + ConvertToPixel(saveUnit, 96, (double) this.nmStampCustomY.Value);
 				
 
 			RectangleF rect = new RectangleF((float) x, (float) y, stampw, stamph) ;
@@ -480,8 +480,8 @@ namespace TextToPDF
                         x = doc.PageSetupInfo.PageWidth - doc.PageSetupInfo.LeftMargin - width;
                         break;
                 }
-                x = x + ConvertToPixel(saveUnit, 72, (double)this.nmLogoCustomX.Value);
-                y = y + ConvertToPixel(saveUnit, 72, (double)this.nmLogoCustomY.Value);               
+                x = x + ConvertToPixel(saveUnit, 96, (double)this.nmLogoCustomX.Value);
+                y = y + ConvertToPixel(saveUnit, 96, (double)this.nmLogoCustomY.Value);               
             }
             else if (this.rdLogoFromText.Checked && txtLogoText.Text != "")
             {
@@ -518,8 +518,8 @@ namespace TextToPDF
                         x = doc.PageSetupInfo.PageWidth - doc.PageSetupInfo.LeftMargin - longestlinewidth;
                         break;
                 }
-                x = x + ConvertToPixel(saveUnit, 72, (double)this.nmLogoCustomX.Value);
-                y = y + ConvertToPixel(saveUnit, 72, (double)this.nmLogoCustomY.Value);
+                x = x + ConvertToPixel(saveUnit, 96, (double)this.nmLogoCustomX.Value);
+                y = y + ConvertToPixel(saveUnit, 96, (double)this.nmLogoCustomY.Value);
                 //Return to original font
                 if (tempsize != LogoFontSize || tempname != LogoFontName ||
                     tempstyle != logoStyle || tempsharset != logoCharset)
