@@ -20,7 +20,7 @@ namespace Tests
             return string.Join(" ", pdf.GetPage(page).GetWords().Select(w => w.Text));
         }
 
-        static string Run(string program, string arguments)
+        internal static string Run(string program, string arguments)
         {
             var info = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
             using (Process p = Process.Start(info))

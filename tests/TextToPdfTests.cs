@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using PDFTech;
 using UglyToad.PdfPig;
+using UglyToad.PdfPig.Annotations;
 using UglyToad.PdfPig.Content;
 using Xunit;
 
@@ -54,12 +55,6 @@ namespace Tests
             return message;
         }
 
-        static string Pdfinfo(string pdf)
-        {
-            using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdfinfo", "\"" + pdf + "\"")
-                { UseShellExecute = false, RedirectStandardOutput = true }))
-                return process.StandardOutput.ReadToEnd();
-        }
 
         static string NewFile(string name)
         {
@@ -97,8 +92,14 @@ namespace Tests
                 Find<TextBox>(form, "txtWatermarkText").Text = "DRAFT";
                 Find<ComboBox>(form, "cmbStampIcon").SelectedItem = RubberStampAnnotationIcon.SI_APPROVED;
                 Assert.Null(Click(form, "btnGenerate"));
-                // A second conversion without the watermark leaves it out; its stamp is moved by 1 x 0.5 inches.
+                // A second conversion without the watermark leaves it out; its stamp is moved by 1 x 0.5 inches; it is not
+                // encrypted and is signed with the certificate of the user's store (certmgr puts it there, with its key).
                 Find<TextBox>(form, "txtWatermarkText").Text = "";
+                foreach (string command in new[] { "-add", "-importKey" })
+                    ExistingPdfTests.Run("certmgr", command + " -c -p \"<pfx-password>\" My \"" +
+                        Path.Combine(TormeDorTests.Root, "003_TormeDor", "Resources", "MessageSigner.pfx") + "\"");
+                Find<CheckBox>(form, "chbProtectionEnabled").Checked = false;
+                Find<TextBox>(form, "textBox13").Text = "Message Signer";
                 Find<NumericUpDown>(form, "nmStampCustomX").Value = 1;
                 Find<NumericUpDown>(form, "nmStampCustomY").Value = 0.5m;
                 Find<TextBox>(form, "txtPDFfilename").Text = NewFile("notes2.pdf");
@@ -126,13 +127,20 @@ namespace Tests
                 Assert.Equal(144, stamp.Width, 0);
                 Assert.Equal(72, stamp.Height, 0);
             }
-            string info = Pdfinfo(pdf);
+            string info = ExistingPdfTests.Run("pdfinfo", "\"" + pdf + "\"");
             Assert.Contains("print:yes copy:no", info);
             Assert.Matches(@"/Filter\s*/Standard[^>]*/Length\s*128", Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(pdf)));
+            // The signature covers the whole file, with the custom properties' XMP; its widget prints.
+            string signature = ExistingPdfTests.Run("pdfsig", "\"" + Path.Combine(Dir, "notes2.pdf") + "\"");
+            Assert.Contains("Signature is Valid", signature);
+            Assert.Contains("Total document signed", signature);
             using (PdfDocument document = PdfDocument.Open(Path.Combine(Dir, "notes2.pdf")))
             {
                 Assert.DoesNotContain("DRAFT", string.Concat(document.GetPage(1).Letters.Select(l => l.Value)));
-                UglyToad.PdfPig.Core.PdfRectangle moved = document.GetPage(1).ExperimentalAccess.GetAnnotations().Single().Rectangle;
+                Assert.True(document.GetPage(1).ExperimentalAccess.GetAnnotations().Single(a => a.Type == AnnotationType.Widget)
+                    .Flags.HasFlag(AnnotationFlags.Print));
+                UglyToad.PdfPig.Core.PdfRectangle moved = document.GetPage(1).ExperimentalAccess.GetAnnotations()
+                    .Single(a => a.Type == AnnotationType.Stamp).Rectangle;
                 Assert.Equal(stamp.Left + 72, moved.Left, 0);
                 Assert.Equal(stamp.Top - 36, moved.Top, 0);
                 Assert.Equal(144, moved.Width, 0);

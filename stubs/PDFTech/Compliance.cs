@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Security;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -110,29 +111,51 @@ namespace PDFTech
         void AppendMetadata(PdfDocument pdf)
         {
             if (standard != PDFStandards.PDFA && schemas.Count == 0 || Encrypted) return;
-            Encoding latin1 = Encoding.GetEncoding(28591);
-            byte[] file = File.ReadAllBytes(fileName);
-            string text = latin1.GetString(file);
+            string text = SavedText();
             int root = PdfInternals.GetObjectNumber(pdf.Internals.Catalog);
-            Match catalog = Regex.Match(text, @"(?<=[\r\n])" + root + @" 0 obj\s*(<<[\s\S]*?>>)\s*endobj", RegexOptions.RightToLeft);
-            Match trailer = Regex.Match(text, @"trailer\s*(<<[\s\S]*?>>)[^\r\n]*\s*startxref\s*(\d+)", RegexOptions.RightToLeft);
+            int size = int.Parse(Regex.Match(SavedTrailer(text).Groups[1].Value, @"/Size\s*(\d+)").Groups[1].Value);
+            string catalog = Regex.Replace(SavedObject(text, root), @"/Metadata\s*\d+\s+\d+\s+R", "");
+            string xmp = Encoding.GetEncoding(28591).GetString(Encoding.UTF8.GetBytes(Xmp(pdf)));
+            AppendUpdate(text, new SortedDictionary<int, string>
+            {
+                { size, "<</Type/Metadata/Subtype/XML/Length " + xmp.Length + ">>\nstream\n" + xmp + "\nendstream" },
+                { root, "<</Metadata " + size + " 0 R" + catalog.Substring(2) }
+            });
+        }
+
+        // The saved file as Latin-1 text: one character a byte.
+        string SavedText() { return Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(fileName)); }
+
+        // The dictionary of an object in the saved file's last revision.
+        static string SavedObject(string text, int number)
+        {
+            return Regex.Matches(text, @"(?<=[\r\n])" + number + @" 0 obj\s*(<<[\s\S]*?>>)\s*endobj").Cast<Match>().Last().Groups[1].Value;
+        }
+
+        static Match SavedTrailer(string text)
+        {
+            return Regex.Match(text, @"trailer\s*(<<[\s\S]*?>>)[^\r\n]*\s*startxref\s*(\d+)", RegexOptions.RightToLeft);
+        }
+
+        // Appends an incremental update to the saved file: the objects by number (their text between obj and endobj),
+        // their cross-reference section and a trailer pointing back at the last one.
+        void AppendUpdate(string text, SortedDictionary<int, string> objects)
+        {
+            Match trailer = SavedTrailer(text);
             int size = int.Parse(Regex.Match(trailer.Groups[1].Value, @"/Size\s*(\d+)").Groups[1].Value);
-            string dict = Regex.Replace(catalog.Groups[1].Value, @"/Metadata\s*\d+\s+\d+\s+R", "");
-            dict = "<</Metadata " + size + " 0 R" + dict.Substring(2);
-            byte[] xmp = Encoding.UTF8.GetBytes(Xmp(pdf));
-            var update = new MemoryStream();
-            Action<string> write = s => { byte[] b = latin1.GetBytes(s); update.Write(b, 0, b.Length); };
-            long metadataAt = file.Length + 1;
-            write("\n" + size + " 0 obj\n<</Type/Metadata/Subtype/XML/Length " + xmp.Length + ">>\nstream\n");
-            update.Write(xmp, 0, xmp.Length);
-            write("\nendstream\nendobj\n");
-            long catalogAt = file.Length + update.Length;
-            write(root + " 0 obj\n" + dict + "\nendobj\n");
-            long xrefAt = file.Length + update.Length;
-            write(string.Format("xref\n{0} 1\n{1:D10} 00000 n\r\n{2} 1\n{3:D10} 00000 n\r\n", root, catalogAt, size, metadataAt));
-            string trailerDict = Regex.Replace(trailer.Groups[1].Value, @"/Size\s*\d+", "/Size " + (size + 1) + "/Prev " + trailer.Groups[2].Value);
-            write("trailer\n" + trailerDict + "\nstartxref\n" + xrefAt + "\n%%EOF\n");
-            using (var stream = new FileStream(fileName, FileMode.Append)) update.WriteTo(stream);
+            var update = new StringBuilder("\n");
+            var xref = new StringBuilder("xref\n");
+            foreach (KeyValuePair<int, string> o in objects)
+            {
+                xref.AppendFormat("{0} 1\n{1:D10} 00000 n\r\n", o.Key, text.Length + update.Length);
+                update.Append(o.Key + " 0 obj\n" + o.Value + "\nendobj\n");
+                size = Math.Max(size, o.Key + 1);
+            }
+            int xrefAt = text.Length + update.Length;
+            string dict = Regex.Replace(Regex.Replace(trailer.Groups[1].Value, @"/Prev\s*\d+", ""), @"/Size\s*\d+", "/Size " + size + "/Prev " + trailer.Groups[2].Value);
+            update.Append(xref).Append("trailer\n" + dict + "\nstartxref\n" + xrefAt + "\n%%EOF\n");
+            byte[] bytes = Encoding.GetEncoding(28591).GetBytes(update.ToString());
+            using (var stream = new FileStream(fileName, FileMode.Append)) stream.Write(bytes, 0, bytes.Length);
         }
 
         // The XMP packet, consistent with the document information PDFsharp wrote.

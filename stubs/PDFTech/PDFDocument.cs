@@ -160,6 +160,7 @@ namespace PDFTech
                 FinishImagesAndLayers(pdf);
                 pdf.Save(fileName);
                 AppendMetadata(pdf);
+                SignWholeFile(pdf);
                 RaiseProgress(ProgressStage.psCompleted, 100, pages.Count);
             }
             catch (Exception e)

@@ -3,9 +3,14 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Security.Cryptography.X509Certificates;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
+using PdfSharp.Pdf.Advanced;
 using PdfSharp.Pdf.Annotations;
 using PdfSharp.Pdf.Signatures;
 
@@ -99,6 +104,34 @@ namespace PDFTech
                 AppearanceHandler = new SignatureAppearance(signature)
             };
             DigitalSignatureHandler.ForDocument(pdf, new PdfSharpDefaultSigner(certificate, PdfMessageDigestType.SHA256, null), options);
+        }
+
+        // Last of the save: the widget gets its annotation flags in an update (PDFsharp writes none), and the signature
+        // is made again over the whole file, so that it also covers the updates written after PDFsharp signed.
+        void SignWholeFile(PdfDocument pdf)
+        {
+            if (signature == null) return;
+            if (signature.Flags != 0)
+            {
+                string saved = SavedText();
+                int field = ((PdfReference)pdf.AcroForm.Fields.Elements.Items.Last()).ObjectNumber;
+                AppendUpdate(saved, new SortedDictionary<int, string>
+                    { { field, "<</F " + (int)signature.Flags + SavedObject(saved, field).Substring(2) } });
+            }
+            Encoding latin1 = Encoding.GetEncoding(28591);
+            byte[] file = File.ReadAllBytes(fileName);
+            Match range = Regex.Match(latin1.GetString(file), @"/ByteRange\s*\[\s*0\s+(\d+)\s+(\d+)\s+\d+\s*\] *", RegexOptions.RightToLeft);
+            int start = int.Parse(range.Groups[1].Value), end = int.Parse(range.Groups[2].Value);
+            string byteRange = ("/ByteRange[0 " + start + " " + end + " " + (file.Length - end) + "]").PadRight(range.Length);
+            latin1.GetBytes(byteRange, 0, byteRange.Length, file, range.Index);
+            var signed = new MemoryStream();
+            signed.Write(file, 0, start);
+            signed.Write(file, end, file.Length - end);
+            signed.Position = 0;
+            byte[] cms = new PdfSharpDefaultSigner(certificate, PdfMessageDigestType.SHA256, null).GetSignatureAsync(signed).GetAwaiter().GetResult();
+            string hex = BitConverter.ToString(cms).Replace("-", "").PadRight(end - start - 2, '0');
+            latin1.GetBytes(hex, 0, hex.Length, file, start + 1);
+            File.WriteAllBytes(fileName, file);
         }
 
         // Page pixels from the top to PDF points from the bottom.
