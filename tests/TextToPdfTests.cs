@@ -24,7 +24,7 @@ namespace Tests
 
         // Clicks the button on its tab and answers the dialog the click opens: a file dialog (Mono's) gets
         // the file name and its Save or Open button; a message box is closed and its text returned.
-        static string Click(Form form, string button, string fileName = null)
+        internal static string Click(Form form, string button, string fileName = null)
         {
             Button b = Find<Button>(form, button);
             for (Control c = b.Parent; c != null; c = c.Parent)

@@ -8,9 +8,10 @@ using Xunit;
 
 namespace Tests
 {
-    // The vendor site stand-in, DoJobs' swap and the installer's launcher. DoJobs and the launcher run in a child
-    // process (a script for Mono's csharp) whose HOME is a temp folder: Mono takes the Personal folder and the store
-    // of HKCU (~/.mono/registry) from HOME once, at start-up, so the real user's files stay untouched.
+    // The update checks of TextToPDF and the installer, answered by the vendor site stand-in, DoJobs' swap and the
+    // uninstall. DoJobs and the launcher run in a child process (a script for Mono's csharp) whose HOME is a temp folder:
+    // Mono takes the Personal folder and the store of HKCU (~/.mono/registry) from HOME once, at start-up, so the real
+    // user's files stay untouched.
     public class UpdatesTests
     {
         static string Bin { get { return AppDomain.CurrentDomain.BaseDirectory; } }
@@ -31,7 +32,8 @@ namespace Tests
             return site;
         }
 
-        // Answers every dialog as PLAN.md "Tests" says, printing what it said; "run the demo now?" gets No.
+        // Answers every dialog as PLAN.md "Tests" says, printing what it said; a question ("run the demo now?",
+        // "fill a feedback form?") gets No.
         const string AnswerDialogs = @"
 using System.Reflection;
 using System.Windows.Forms;
@@ -41,7 +43,7 @@ timer.Tick += (s, e) => {
         FieldInfo text = f.GetType().GetField(""msgbox_text"", BindingFlags.NonPublic | BindingFlags.Instance);
         string said = text != null ? (string)text.GetValue(f) : f.Text;
         Console.WriteLine(said);
-        f.DialogResult = said.EndsWith(""demo now?"") ? DialogResult.No : DialogResult.OK;
+        f.DialogResult = said.EndsWith(""?"") ? DialogResult.No : DialogResult.OK;
         f.Close();
     }
 };
@@ -79,23 +81,22 @@ timer.Start();
         }
 
         [Fact]
-        public void VendorSiteAnswersByVersion()
+        public void TextToPdfFindsItsLibraryUpToDate()
         {
             int port;
-            using (Process site = StartVendorSite("1.9.1.7", out port))
+            using (Process site = StartVendorSite("1.9.1.6", out port))
+            using (TextToPDF.frmTextToPDF form = new TextToPDF.frmTextToPDF())
             {
+                IWebProxy proxy = WebRequest.DefaultWebProxy;
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
                 try
                 {
-                    WebClient client = new WebClient();
-                    client.Proxy = new WebProxy("127.0.0.1", port);
-                    Func<string, string> check = v => client.DownloadString("http://www.vendor.example/CheckMaintenanceRelease.aspx?CoreLibFileVersion=" + v + "&CoreLibraryAssemblyVersion=" + v + "&RoyaltyFree&b");
-                    Assert.Equal("N", check("1.9.1.6"));
-                    Assert.Equal("Y", check("1.9.1.7"));
-                    Assert.Equal("Y", check("1.10.0.0"));
-                    Assert.Equal(File.ReadAllBytes(Path.Combine(Bin, "PDFTechLib.dll")), client.DownloadData("http://www.vendor.example/PDFTechLib.dll"));
+                    form.Show();
+                    Assert.Equal("Your software is up to date.", TextToPdfTests.Click(form, "button17"));
                 }
                 finally
                 {
+                    WebRequest.DefaultWebProxy = proxy;
                     site.Kill();
                 }
             }
@@ -138,6 +139,22 @@ Console.WriteLine(""NewVersionAvailable="" + Registry.CurrentUser.OpenSubKey(@""
             Assert.Contains("Your software is up to date.", said);
             Assert.StartsWith("Microsoft Visual Studio Solution File, Format Version 9.00", File.ReadAllText(Path.Combine(demos, "ASP NET Samples-VS2005.sln")));
             Assert.StartsWith("Microsoft Visual Studio Solution File, Format Version 10.00", File.ReadAllText(Path.Combine(demos, "ASP NET Samples-VS2008.sln")));
+        }
+
+        [Fact]
+        public void LauncherUninstallSendsTheFeedbackAnswer()
+        {
+            int port;
+            string said, heard;
+            using (Process site = StartVendorSite("1.9.1.6", out port))
+            {
+                said = RunScript(TempHome("Uninstall"), "new CustomChecks.InstallerLauncher(new string[] { \"u\" });", "http://127.0.0.1:" + port);
+                site.Kill();
+                heard = site.StandardOutput.ReadToEnd();
+            }
+
+            Assert.Contains("Do you wish to fill a feedback form?", said);
+            Assert.Contains("uninstall feedback: No", heard);
         }
     }
 }
