@@ -55,7 +55,6 @@ namespace Tests
             return message;
         }
 
-
         static string NewFile(string name)
         {
             Directory.CreateDirectory(Dir);

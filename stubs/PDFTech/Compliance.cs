@@ -113,7 +113,7 @@ namespace PDFTech
             if (standard != PDFStandards.PDFA && schemas.Count == 0 || Encrypted) return;
             string text = SavedText();
             int root = PdfInternals.GetObjectNumber(pdf.Internals.Catalog);
-            int size = int.Parse(Regex.Match(SavedTrailer(text).Groups[1].Value, @"/Size\s*(\d+)").Groups[1].Value);
+            int size = SavedSize(SavedTrailer(text));
             string catalog = Regex.Replace(SavedObject(text, root), @"/Metadata\s*\d+\s+\d+\s+R", "");
             string xmp = Encoding.GetEncoding(28591).GetString(Encoding.UTF8.GetBytes(Xmp(pdf)));
             AppendUpdate(text, new SortedDictionary<int, string>
@@ -137,12 +137,18 @@ namespace PDFTech
             return Regex.Match(text, @"trailer\s*(<<[\s\S]*?>>)[^\r\n]*\s*startxref\s*(\d+)", RegexOptions.RightToLeft);
         }
 
+        // The trailer's /Size: the next free object number.
+        static int SavedSize(Match trailer)
+        {
+            return int.Parse(Regex.Match(trailer.Groups[1].Value, @"/Size\s*(\d+)").Groups[1].Value);
+        }
+
         // Appends an incremental update to the saved file: the objects by number (their text between obj and endobj),
         // their cross-reference section and a trailer pointing back at the last one.
         void AppendUpdate(string text, SortedDictionary<int, string> objects)
         {
             Match trailer = SavedTrailer(text);
-            int size = int.Parse(Regex.Match(trailer.Groups[1].Value, @"/Size\s*(\d+)").Groups[1].Value);
+            int size = SavedSize(trailer);
             var update = new StringBuilder("\n");
             var xref = new StringBuilder("xref\n");
             foreach (KeyValuePair<int, string> o in objects)

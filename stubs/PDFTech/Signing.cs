@@ -23,6 +23,7 @@ namespace PDFTech
         readonly List<Stamp> stamps = new List<Stamp>();
         PDFDigitalSignature signature;
         X509Certificate2 certificate;
+        PdfSharpDefaultSigner signer;
         PDFPage signaturePage;
         XRect signatureRect;
         string signatureError;
@@ -103,7 +104,8 @@ namespace PDFTech
                 PageIndex = pages.IndexOf(signaturePage),
                 AppearanceHandler = new SignatureAppearance(signature)
             };
-            DigitalSignatureHandler.ForDocument(pdf, new PdfSharpDefaultSigner(certificate, PdfMessageDigestType.SHA256, null), options);
+            signer = new PdfSharpDefaultSigner(certificate, PdfMessageDigestType.SHA256, null);
+            DigitalSignatureHandler.ForDocument(pdf, signer, options);
         }
 
         // Last of the save: the widget gets its annotation flags in an update (PDFsharp writes none), and the signature
@@ -128,7 +130,7 @@ namespace PDFTech
             signed.Write(file, 0, start);
             signed.Write(file, end, file.Length - end);
             signed.Position = 0;
-            byte[] cms = new PdfSharpDefaultSigner(certificate, PdfMessageDigestType.SHA256, null).GetSignatureAsync(signed).GetAwaiter().GetResult();
+            byte[] cms = signer.GetSignatureAsync(signed).GetAwaiter().GetResult();
             string hex = BitConverter.ToString(cms).Replace("-", "").PadRight(end - start - 2, '0');
             latin1.GetBytes(hex, 0, hex.Length, file, start + 1);
             File.WriteAllBytes(fileName, file);
