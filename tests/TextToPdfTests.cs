@@ -66,17 +66,24 @@ namespace Tests
         [Fact]
         public void GeneratesThePdfWithTheOptionsOfItsTabs()
         {
-            string text = NewFile("notes.txt"), pdf = NewFile("notes.pdf");
+            string text = NewFile("notes"), pdf = NewFile("notes.pdf");
             File.WriteAllText(text, string.Concat(Enumerable.Range(1, 80).Select(i => "Line " + i + " of the café notes\r\n")),
                 Encoding.GetEncoding(1252));
             using (Form form = new TextToPDF.frmTextToPDF())
             {
                 form.Show();
-                Find<TextBox>(form, "txtTextFileName").Text = text;
-                Find<TextBox>(form, "txtPDFfilename").Text = pdf;
+                // A text file whose name has no extension gets its PDF's name beside it.
+                Click(form, "btnOpenTextFile", text);
+                Assert.Equal(pdf, Find<TextBox>(form, "txtPDFfilename").Text);
+                // A logo 10 inches down the portrait Letter page stays there through a change of unit and of page size.
+                NumericUpDown logoY = Find<NumericUpDown>(form, "nmLogoCustomY");
+                logoY.Value = 10;
+                Find<ComboBox>(form, "cmbMeasure").SelectedItem = UnitOfMeasure.Cm;
+                Find<ComboBox>(form, "cmbMeasure").SelectedItem = UnitOfMeasure.Inch;
                 Find<TextBox>(form, "txtTitle").Text = "Quarterly notes";
                 Find<TextBox>(form, "txtAuthor").Text = "R. Tester";
                 Find<ComboBox>(form, "cmbPageSize").SelectedItem = PDFPageSize.PS_LEGAL;
+                Assert.Equal(10, logoY.Value);
                 Find<RadioButton>(form, "rbLandscape").Checked = true;
                 Find<NumericUpDown>(form, "nmMarginLeft").Value = 1.5m;
                 Find<TextBox>(form, "TxtHeaderText").Text = "Notes of";
@@ -90,7 +97,8 @@ namespace Tests
                 Find<CheckedListBox>(form, "clbCriptoOptions").SetItemChecked(0, true); // Allow Printing
                 Find<TextBox>(form, "txtWatermarkText").Text = "DRAFT";
                 Find<ComboBox>(form, "cmbStampIcon").SelectedItem = RubberStampAnnotationIcon.SI_APPROVED;
-                Assert.Null(Click(form, "btnGenerate"));
+                using (File.Open(text, FileMode.Open, FileAccess.Read, FileShare.Read)) // the text file is open in a reader that lets others only read it
+                    Assert.Null(Click(form, "btnGenerate"));
                 // A second conversion without the watermark leaves it out; its stamp is moved by 1 x 0.5 inches; it is not
                 // encrypted and is signed with the certificate of the user's store (certmgr puts it there, with its key).
                 Find<TextBox>(form, "txtWatermarkText").Text = "";

@@ -402,23 +402,25 @@ namespace TextToPDF
 			string downloadUrl = @"http://www.vendor.example/CheckMaintenanceRelease.aspx?CoreLibFileVersion=" + CoreLibFileVersion + "&CoreLibraryAssemblyVersion=" + CoreLibraryAssemblyVersion + "&RoyaltyFree&b";
 			try
 			{
-				System.Net.WebClient Webclient = new System.Net.WebClient();
-				string updatedAvailable = Webclient.DownloadString(downloadUrl);
-				if (updatedAvailable == "Y")
+				using (System.Net.WebClient Webclient = new System.Net.WebClient())
 				{
-					MessageBox.Show("Your software is up to date.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-					return;
-				}
-				if (updatedAvailable == "N")
-				{
-					Webclient.DownloadFile(@"http://www.vendor.example/PDFTechLib.dll", System.IO.Path.Combine(Application.StartupPath, "PDFTechLib.dll_"));
-					using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\RaldaTro\\TextToPDF"))
-						rk.SetValue("NewVersionAvailable", 1);
-					System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(Application.StartupPath, "DoJobs.exe"));
-					info.WorkingDirectory = Application.StartupPath;
-					System.Diagnostics.Process.Start(info);
-					MessageBox.Show("An updated version of this software has been downloaded.\r\nClose TextToPDF to complete the update.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-					return;
+					string updatedAvailable = Webclient.DownloadString(downloadUrl);
+					if (updatedAvailable == "Y")
+					{
+						MessageBox.Show("Your software is up to date.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+						return;
+					}
+					if (updatedAvailable == "N")
+					{
+						Webclient.DownloadFile(@"http://www.vendor.example/PDFTechLib.dll", System.IO.Path.Combine(Application.StartupPath, "PDFTechLib.dll_"));
+						using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\RaldaTro\\TextToPDF"))
+							rk.SetValue("NewVersionAvailable", 1);
+						System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(Application.StartupPath, "DoJobs.exe"));
+						info.WorkingDirectory = Application.StartupPath;
+						System.Diagnostics.Process.Start(info);
+						MessageBox.Show("An updated version of this software has been downloaded.\r\nClose TextToPDF to complete the update.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+						return;
+					}
 				}
 			}
 			catch

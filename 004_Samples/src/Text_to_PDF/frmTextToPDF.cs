@@ -27,14 +27,14 @@ namespace TextToPDF
 			
 			if (isUnicode)
 			{
-				using (StreamReader reader = new StreamReader(new FileStream(TextFileName, FileMode.Open), Encoding.Unicode)) 
+				using (StreamReader reader = new StreamReader(new FileStream(TextFileName, FileMode.Open, FileAccess.Read), Encoding.Unicode)) 
 				{
 					contentText = reader.ReadToEnd() ;
 				}
 			}
 			else
 			{
-				using (StreamReader reader = new StreamReader(new FileStream(TextFileName, FileMode.Open), Encoding.GetEncoding(1252))) 
+				using (StreamReader reader = new StreamReader(new FileStream(TextFileName, FileMode.Open, FileAccess.Read), Encoding.GetEncoding(1252))) 
 				{
 					contentText = reader.ReadToEnd() ;
 				}
@@ -545,6 +545,7 @@ namespace TextToPDF
 					    if (logoOpacity != 100  && this.radioButton1.Checked)  
 							doc.Pages[counter].Body.Shapes.SetTransparency((float) 0);
 				    }
+				    mf.Dispose();
                 }
                 else
                 {

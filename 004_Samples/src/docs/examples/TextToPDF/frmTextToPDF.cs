@@ -194,7 +194,7 @@ namespace TextToPDF
 				String pdfPath = info.DirectoryName;
 				if (pdfPath.EndsWith("/"))
 					pdfPath = pdfPath.Replace("/", "");
-				String pdfName = pdfPath + "/" + info.Name.Replace(info.Extension, "") + ".pdf";
+				String pdfName = pdfPath + "/" + Path.GetFileNameWithoutExtension(info.Name) + ".pdf";
 				txtPDFfilename.Text  = pdfName;
 				saveFileDialog1.FileName = txtPDFfilename.Text;
 			}
@@ -285,10 +285,10 @@ namespace TextToPDF
 				nmStampHeight.DecimalPlaces = 2;
 				nmStampWidth.DecimalPlaces = 2;
 			}
-			nmLogoCustomY.Maximum = (decimal)crOptions.PageWidth;
-			nmLogoCustomX.Maximum = (decimal)crOptions.PageHeight;
-			nmStampCustomY.Maximum = (decimal)crOptions.PageWidth;
-			nmStampCustomX.Maximum = (decimal)crOptions.PageHeight;
+			nmLogoCustomY.Maximum = (decimal)crOptions.PageHeight;
+			nmLogoCustomX.Maximum = (decimal)crOptions.PageWidth;
+			nmStampCustomY.Maximum = (decimal)crOptions.PageHeight;
+			nmStampCustomX.Maximum = (decimal)crOptions.PageWidth;
 			nmStampWidth.Maximum = (decimal)crOptions.PageWidth;
 			nmStampHeight.Maximum = (decimal)crOptions.PageHeight;
 			pageHeightChanged = true;
@@ -599,10 +599,10 @@ namespace TextToPDF
 			}
 			else
 			{
-				nmLogoCustomY.Maximum = (decimal)crOptions.PageWidth;
-				nmLogoCustomX.Maximum = (decimal)crOptions.PageHeight;
-				nmStampCustomY.Maximum = (decimal)crOptions.PageWidth;
-				nmStampCustomX.Maximum = (decimal)crOptions.PageHeight;
+				nmLogoCustomY.Maximum = (decimal)crOptions.PageHeight;
+				nmLogoCustomX.Maximum = (decimal)crOptions.PageWidth;
+				nmStampCustomY.Maximum = (decimal)crOptions.PageHeight;
+				nmStampCustomX.Maximum = (decimal)crOptions.PageWidth;
 				nmStampWidth.Maximum = (decimal)crOptions.PageWidth;
 				nmStampHeight.Maximum = (decimal)crOptions.PageHeight;
 				pageHeightChanged = true;
