@@ -110,7 +110,7 @@ namespace TormeDor
                 case "DISCOVER":
                     page.Body.TextOut(376, 642, 0, "X");
                     break;
-                case "MARSTERCARD":
+                case "MASTERCARD":
                     page.Body.TextOut(469, 642, 0, "X");
                     break;
                 case "VISA":

@@ -57,6 +57,7 @@ namespace TormeDor
             tr.column(4).width = 213;
             tr.rowHeight = 30;
 
+            System.Collections.Generic.List<Bitmap> pictures = new System.Collections.Generic.List<Bitmap>();
             for (int i = 0; i < ds.Tables[1].Rows.Count; i++)
              {
                 string path_image = (string)ds.Tables[1].Rows[i]["PICTURE"];
@@ -77,7 +78,8 @@ namespace TormeDor
                 tr.addRow(5);
 
                 tr.cell(rowIndex, 0).Merge(CellMergeOption.MergeDown, 3);
-                tr.cell(rowIndex, 0).SetValue(new Bitmap(path + "/Resources/images/" + path_image));
+                pictures.Add(new Bitmap(path + "/Resources/images/" + path_image));
+                tr.cell(rowIndex, 0).SetValue(pictures[pictures.Count - 1]);
                 tr.row(rowIndex + 4).height = 50;
                 tr.cell(rowIndex, 1).SetValue("<font color='#0000F8' size='12'><b>" + f_name + " " + l_name + "</b></font>", true);
                 tr.cell(rowIndex, 3).SetValue("<u>Occupation</u>", true);
@@ -96,6 +98,7 @@ namespace TormeDor
             }
 
             doc.CurrentPage.Body.DrawTable(tr);
+            pictures.ForEach(picture => picture.Dispose());
 
             if (!doc.Save())
                 MessageBox.Show(doc.Error);
