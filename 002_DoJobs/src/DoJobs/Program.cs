@@ -15,7 +15,7 @@ namespace DoJobs
 			try
 			{
 				WaitForMainApp();
-				RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\RaldaTro\\TextToPDF", true);
+				using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\RaldaTro\\TextToPDF", true))
 				if (rk != null && (int)rk.GetValue("NewVersionAvailable") == 1)
 				{
 					if (File.Exists("PDFTechLib.dll_"))
