@@ -57,8 +57,8 @@ namespace CustomChecks
                     else
                     {
                         string downloadUrl = @"http://www.vendor.example/uninstall-feedback.aspx?Feedback=No";
-                        WebClient Webclient = new WebClient();
-                        Webclient.DownloadData(downloadUrl);
+                        using (WebClient Webclient = new WebClient())
+                            Webclient.DownloadData(downloadUrl);
                     }
                 }
                 catch
@@ -106,8 +106,9 @@ namespace CustomChecks
                 MessageBox.Show("Setup will now check to see if an updated version of this software exists.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 string downloadUrl = @"http://www.vendor.example/CheckMaintenanceRelease.aspx?CoreLibFileVersion=" + CoreLibFileVersion + "&CoreLibraryAssemblyVersion=" + CoreLibraryAssemblyVersion + "&RoyaltyFree&b" + "";
 
-                WebClient Webclient = new WebClient();
-                string updatedAvailable = Webclient.DownloadString(downloadUrl);
+                string updatedAvailable;
+                using (WebClient Webclient = new WebClient())
+                    updatedAvailable = Webclient.DownloadString(downloadUrl);
                 if (updatedAvailable == "Y")
                 {
                     MessageBox.Show("Your software is up to date.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -203,6 +204,7 @@ namespace CustomChecks
             if (RK == null)
                 return false;
 
+            RK.Close();
             return true;
         }
 
