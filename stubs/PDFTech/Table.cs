@@ -1,5 +1,5 @@
 // Replacement of the vendor's PDFTechLib (not available): written from its callers; hands the PDF work on to PDFsharp.
-// Tables (003_TormeDor/src/Tables.cs, ElvoZa/Links.cs, TormeDor/TablesWithImages.cs): the table keeps its columns,
+// Tables (TormeDor's Tables.cs, Links.cs and TablesWithImages.cs): the table keeps its columns,
 // rows, cells, values and styles as plain data; Canvas.DrawTable lays it out from the cursor, page after page.
 // Member names are spelled as the callers spell them (lower case). Sizes are in the document's unit, font sizes in points.
 using System;
