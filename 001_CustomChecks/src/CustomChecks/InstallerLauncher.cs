@@ -104,16 +104,16 @@ namespace CustomChecks
                 string CoreLibFileVersion = "1.9.1.6";
                 string CoreLibraryAssemblyVersion = "1.9.1.6";
                 MessageBox.Show("Setup will now check to see if an updated version of this software exists.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                string downloadUrl = @"http://www.vendor.example/CheckMaintenanceRelease.aspx?CoreLibFileVersion=" + CoreLibFileVersion + "&CoreLibraryAssemblyVersion=" + CoreLibraryAssemblyVersion + "&RoyaltyFree&b" + "";
+                string downloadUrl = @"http://www.vendor.example/CheckMaintenanceRelease.aspx?CoreLibFileVersion=" + CoreLibFileVersion + "&CoreLibraryAssemblyVersion=" + CoreLibraryAssemblyVersion + "&RoyaltyFree&b";
 
-                string updatedAvailable;
+                string upToDate;
                 using (WebClient Webclient = new WebClient())
-                    updatedAvailable = Webclient.DownloadString(downloadUrl);
-                if (updatedAvailable == "Y")
+                    upToDate = Webclient.DownloadString(downloadUrl);
+                if (upToDate == "Y")
                 {
                     MessageBox.Show("Your software is up to date.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                else if (updatedAvailable == "N")
+                else if (upToDate == "N")
                 {
                     MessageBox.Show("An updated version of this software is available.\r\nPlease go to http://www.vendor.example to download this new version.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }

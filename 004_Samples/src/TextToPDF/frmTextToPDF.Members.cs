@@ -404,13 +404,13 @@ namespace TextToPDF
 			{
 				using (System.Net.WebClient Webclient = new System.Net.WebClient())
 				{
-					string updatedAvailable = Webclient.DownloadString(downloadUrl);
-					if (updatedAvailable == "Y")
+					string upToDate = Webclient.DownloadString(downloadUrl);
+					if (upToDate == "Y")
 					{
 						MessageBox.Show("Your software is up to date.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 						return;
 					}
-					if (updatedAvailable == "N")
+					if (upToDate == "N")
 					{
 						Webclient.DownloadFile(@"http://www.vendor.example/PDFTechLib.dll", System.IO.Path.Combine(Application.StartupPath, "PDFTechLib.dll_"));
 						using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\RaldaTro\\TextToPDF"))
