@@ -21,7 +21,7 @@ namespace TormeDor
             PDFPage page = doc.CurrentPage;
 
             /// set active font to Helvetica size 10
-            page.Body.SetActiveFont("Helvetica", 0, 10.0);
+            page.Body.SetActiveFont("Helvetica", PDFFontStyles.Regular, 10.0);
             
             /// add a gif image to top left of the current page
             PDFImage imgGif = new PDFImage("../Resources/images/merlin.gif");

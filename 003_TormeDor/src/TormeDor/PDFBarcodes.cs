@@ -175,10 +175,10 @@ namespace TormeDor
 			oDocument.CurrentPage.Body.SetActiveFont("Arial", PDFFontStyles.Regular, 9);
 			oDocument.CurrentPage.Body.TextOut(0, nTop + 10, 0, "Isbn");
 
-			PDFTech.Barcodes.Barcode1D.Isbn oISbn = new PDFTech.Barcodes.Barcode1D.Isbn("9756856009", UnitOfMeasure.Millimeter);					
-			if (oISbn.IsCodeValid())
+			PDFTech.Barcodes.Barcode1D.Isbn oIsbn = new PDFTech.Barcodes.Barcode1D.Isbn("9756856009", UnitOfMeasure.Millimeter);					
+			if (oIsbn.IsCodeValid())
 			{					
-				oDocument.CurrentPage.Body.Add1DBarcode(oISbn, 130, nTop);
+				oDocument.CurrentPage.Body.Add1DBarcode(oIsbn, 130, nTop);
 				nTop += 75;
 			}
 						

@@ -67,7 +67,7 @@ namespace TormeDor
             System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.GetCultureInfo("en-us");
             foreach (DataRow customer in dataset.Tables[1].Rows)
             {
-                string CustID = (string)customer["Company"];
+                string strCompany = (string)customer["Company"];
 
                 table.addRow();
                 Row rw = table.row(table.rowCount - 1);
@@ -76,10 +76,10 @@ namespace TormeDor
                 table.cell(table.rowCount - 1, 0).Merge(CellMergeOption.HORIZONTAL_MERGE, 4);
                 table.cell(table.rowCount - 1, 0).style.fontColor = Color.Navy;
                 table.cell(table.rowCount - 1, 0).style.fontSize = 12;
-                table.cell(table.rowCount - 1, 0).SetValue(CustID);
+                table.cell(table.rowCount - 1, 0).SetValue(strCompany);
 
 
-                decimal nCustomerTotal = (decimal)0.0;
+                decimal nCustomerTotal = 0m;
 
                 DataRow[] orderRows = customer.GetChildRows(dataset.Relations[0]);
                 
@@ -87,9 +87,9 @@ namespace TormeDor
                 foreach (DataRow order in orderRows)
                 {
                    
-                    double nOrderValue = double.Parse((string)order["OrderNo"]);
+                    double nOrderNo = double.Parse((string)order["OrderNo"]);
                     DateTime dtOrderDate = DateTime.Parse((string)order["SaleDate"]);
-                    decimal nOrderTotal = (decimal)0.0;
+                    decimal nOrderTotal = 0m;
                 
 
                     table.addRow();
@@ -98,7 +98,7 @@ namespace TormeDor
 
                     table.cell(table.rowCount - 1, 0).Merge(CellMergeOption.HORIZONTAL_MERGE, 1);
                     table.cell(table.rowCount - 1, 0).style.textAlign = TextAlignment.Center;
-                    (table.cell(table.rowCount - 1, 0)).SetValue("Order no: "+nOrderValue.ToString());
+                    (table.cell(table.rowCount - 1, 0)).SetValue("Order no: "+nOrderNo.ToString());
 
 
                     table.cell(table.rowCount - 1, 2).style.textAlign = TextAlignment.Right;
@@ -131,7 +131,7 @@ namespace TormeDor
                          DataRow[] partNoRows = item.GetParentRows(dataset.Relations[2]);
                          foreach (DataRow partNoRow in partNoRows)
                          {
-                            nOrderTotal += decimal.Parse((string)partNoRow[6]);
+                            nOrderTotal += decimal.Parse((string)partNoRow["ListPrice"]);
 
                             double nPartNo = double.Parse((string)partNoRow["PartNo"]);
 						    string strDescription = (string)partNoRow["Description"];

@@ -11,7 +11,7 @@ namespace TormeDor
         {
       
 			PDFCreationOptions options = new PDFCreationOptions();
-            options.SetMargin(00, 0, 0, 0);
+            options.SetMargin(0, 0, 0, 0);
             options.ComplianceStandard = PDFStandards.PDF_A1;
 			PDFDocument doc = new PDFDocument("../Output PDFs/TextLines.pdf", options);
 
@@ -38,16 +38,14 @@ namespace TormeDor
 
 		private static void DrawPage(PDFPage page)
 		{
-			Color theColor = System.Drawing.Color.Orange;
-
 			// Draw horizontal and vertical lines
-			((Canvas)page.Body).Shapes.DrawLine(new PDFPen(), 13,133,798,133);
-			((Canvas)page.Body).Shapes.DrawLine(new PDFPen(), 13,400,798,400);
-			((Canvas)page.Body).Shapes.DrawLine(new PDFPen(), 13,665,798,665);
+			page.Body.Shapes.DrawLine(new PDFPen(), 13,133,798,133);
+			page.Body.Shapes.DrawLine(new PDFPen(), 13,400,798,400);
+			page.Body.Shapes.DrawLine(new PDFPen(), 13,665,798,665);
 
-			((Canvas)page.Body).Shapes.DrawLine(new PDFPen(), 13,133,13,665);
-			((Canvas)page.Body).Shapes.DrawLine(new PDFPen(), 400,133,400,665);
-			((Canvas)page.Body).Shapes.DrawLine(new PDFPen(), 798,133,798,665);
+			page.Body.Shapes.DrawLine(new PDFPen(), 13,133,13,665);
+			page.Body.Shapes.DrawLine(new PDFPen(), 400,133,400,665);
+			page.Body.Shapes.DrawLine(new PDFPen(), 798,133,798,665);
 
 
 			// Draw text with HorJust and VertJust
