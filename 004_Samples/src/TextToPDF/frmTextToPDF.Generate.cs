@@ -145,13 +145,13 @@ namespace TextToPDF
 			}
 
 			//Certificate signature preparation
-			if (certicatefile != "")
+			if (certificateFile != "")
 			{
 				//Get store name enum
 				StoreName sname = (StoreName) Enum.Parse(typeof(StoreName), comboBox2.SelectedItem.ToString()) ;
 				UnitOfMeasure saveUnit = doc.UnitOfMeasure  ;
 				doc.UnitOfMeasure = UnitOfMeasure.uomPixels ;
-				PDFDigitalSignature sig = doc.AddSignature(certicatefile, sname, doc.CurrentPage , 
+				PDFDigitalSignature sig = doc.AddSignature(certificateFile, sname, doc.CurrentPage , 
 					new RectangleF((float) -doc.PageSetupInfo.LeftMargin, (float) -doc.PageSetupInfo.TopMargin,
 					35, 35));
 				doc.UnitOfMeasure = saveUnit ;
@@ -354,7 +354,7 @@ namespace TextToPDF
                 stmp.Flags |= AnnotationFlag.anPrint;
 
 			stmp.BorderColor = stampBorderColor ;
-			stmp.Opacity = (float)(double)stampOpacity ;
+			stmp.Opacity = (float)stampOpacity ;
 			doc.UnitOfMeasure = saveUnit ;
 			return stmp ;
 		}
@@ -440,14 +440,14 @@ namespace TextToPDF
                     double tempsize = BodyFontSize;
                     string tempname = BodyFontName;
                     PDFFontStyles tempstyle = BodyFontStyle;
-                    Charset tempsharset = BodyCharset;
+                    Charset tempCharset = BodyCharset;
                     doc.CurrentPage.Body.SetActiveFont(LogoFontName, logoStyle, LogoFontSize, logoCharset);
                     double longestlinewidth = doc.CurrentPage.Body.GetTextWidth(longestLine);
-                    size = size *(double) doc.CurrentPage.Body.Dimension.Width / longestlinewidth;
+                    size = size * doc.CurrentPage.Body.Dimension.Width / longestlinewidth;
                     //Return to original font
                     if (tempsize != LogoFontSize || tempname != LogoFontName ||
-                        tempstyle != logoStyle || tempsharset != logoCharset)
-                        doc.CurrentPage.Body.SetActiveFont(tempname, tempstyle, tempsize, tempsharset);
+                        tempstyle != logoStyle || tempCharset != logoCharset)
+                        doc.CurrentPage.Body.SetActiveFont(tempname, tempstyle, tempsize, tempCharset);
                 }
             }
 
@@ -489,7 +489,7 @@ namespace TextToPDF
                 double tempsize = BodyFontSize;
                 string tempname = BodyFontName;
                 PDFFontStyles tempstyle = BodyFontStyle;
-                Charset tempsharset = BodyCharset;
+                Charset tempCharset = BodyCharset;
                 doc.CurrentPage.Body.SetActiveFont(LogoFontName, logoStyle, size, logoCharset);
                 double longestlinewidth = doc.CurrentPage.Body.GetTextWidth(longestLine);
                 height = (txtLogoText.Lines.Length * size) * 2 - size;
@@ -522,8 +522,8 @@ namespace TextToPDF
                 y = y + ConvertToPixel(saveUnit, 96, (double)this.nmLogoCustomY.Value);
                 //Return to original font
                 if (tempsize != LogoFontSize || tempname != LogoFontName ||
-                    tempstyle != logoStyle || tempsharset != logoCharset)
-                    doc.CurrentPage.Body.SetActiveFont(tempname, tempstyle, tempsize, tempsharset);
+                    tempstyle != logoStyle || tempCharset != logoCharset)
+                    doc.CurrentPage.Body.SetActiveFont(tempname, tempstyle, tempsize, tempCharset);
             }
 
 			if (this.rdLogoFromFile.Checked && logoPictureFile != "")
@@ -535,7 +535,7 @@ namespace TextToPDF
 				    for (int counter = 0 ; counter < doc.PageCount ; counter ++)
 				    {
 					    if (logoOpacity != 100  && this.radioButton1.Checked)  
-						    doc.Pages[counter].Body.Shapes.SetTransparency((float) (100 - logoOpacity));
+						    doc.Pages[counter].Body.Shapes.SetTransparency(100 - logoOpacity);
 					    if (this.rdLogoUseExplicitValue.Checked)
                             doc.Pages[counter].Body.AddMetaFile(mf, x - doc.PageSetupInfo.LeftMargin, y - doc.PageSetupInfo.TopMargin, 
                                 logoExplicitValue/100d, logoExplicitValue/100d);
@@ -543,7 +543,7 @@ namespace TextToPDF
                             doc.Pages[counter].Body.AddMetaFile(mf, x - doc.PageSetupInfo.LeftMargin, y - doc.PageSetupInfo.TopMargin, 
                                 width, height);
 					    if (logoOpacity != 100  && this.radioButton1.Checked)  
-							doc.Pages[counter].Body.Shapes.SetTransparency((float) 0);
+							doc.Pages[counter].Body.Shapes.SetTransparency(0);
 				    }
 				    mf.Dispose();
                 }
@@ -569,18 +569,18 @@ namespace TextToPDF
             {
                 for (int counter = 0 ; counter < doc.PageCount ; counter ++)
 				{
-					double angleInRad = logoRotation * 3.141592653589793/180 ;
+					double angleInRad = logoRotation * Math.PI/180 ;
 					double cosval = System.Math.Cos(angleInRad) ;
 					double sinval = System.Math.Sin(angleInRad) ;
 					
 					if (logoOpacity != 100 && this.radioButton1.Checked) 
-						doc.Pages[counter].Body.Shapes.SetTransparency((float) (100 - logoOpacity));
+						doc.Pages[counter].Body.Shapes.SetTransparency(100 - logoOpacity);
 					
 					Color tmpColor = BodyFontColor ;
                     double tempsize = BodyFontSize;
                     string tempname = BodyFontName;
                     PDFFontStyles tempstyle = BodyFontStyle;
-                    Charset tempsharset = BodyCharset;
+                    Charset tempCharset = BodyCharset;
 					doc.Pages[counter].Body.SetActiveFont(LogoFontName, logoStyle, size, logoCharset, LogoFontColor) ;
 
                     double offset2 = size;
@@ -594,12 +594,12 @@ namespace TextToPDF
 					}
                     
 					if (logoOpacity != 100 && this.radioButton1.Checked)  
-						doc.Pages[counter].Body.Shapes.SetTransparency((float) 0);
+						doc.Pages[counter].Body.Shapes.SetTransparency(0);
 
                     //Return to original font
                     if (tempsize != LogoFontSize || tempname != LogoFontName ||
-                        tempstyle != logoStyle || tempsharset != logoCharset)
-                        doc.Pages[counter].Body.SetActiveFont(tempname, tempstyle, tempsize, tempsharset, tmpColor);
+                        tempstyle != logoStyle || tempCharset != logoCharset)
+                        doc.Pages[counter].Body.SetActiveFont(tempname, tempstyle, tempsize, tempCharset, tmpColor);
 				} 
             }
 			doc.UnitOfMeasure = saveUnit ;

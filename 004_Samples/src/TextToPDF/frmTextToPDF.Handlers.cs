@@ -215,8 +215,8 @@ namespace TextToPDF
 			int stampLeft = ConvertToPixel(crOptions.UnitOfMeasure, 72, (double)nmStampCustomX.Value);
 			int stampWidth = ConvertToPixel(crOptions.UnitOfMeasure, 72, (double)nmStampWidth.Value);
 			int stampHeight = ConvertToPixel(crOptions.UnitOfMeasure, 72, (double)nmStampHeight.Value);
-			int watermarkH = ConvertToPixel(crOptions.UnitOfMeasure, 72, (double)numericUpDown9.Value);
-			int watermarkC = ConvertToPixel(crOptions.UnitOfMeasure, 72, (double)numericUpDown10.Value);
+			int lineSpacing = ConvertToPixel(crOptions.UnitOfMeasure, 72, (double)numericUpDown9.Value);
+			int firstLineIndent = ConvertToPixel(crOptions.UnitOfMeasure, 72, (double)numericUpDown10.Value);
 
 			if (cmbMeasure.SelectedItem.ToString() == UnitOfMeasure.Cm.ToString())
 				crOptions.UnitOfMeasure = UnitOfMeasure.Cm;
@@ -308,8 +308,8 @@ namespace TextToPDF
 			nmStampCustomX.Value = (decimal)PixelToUnit(crOptions.UnitOfMeasure, 72 /*Resolution*/, stampLeft);
 			nmStampWidth.Value = (decimal)PixelToUnit(crOptions.UnitOfMeasure, 72 /*Resolution*/, stampWidth);
 			nmStampHeight.Value = (decimal)PixelToUnit(crOptions.UnitOfMeasure, 72 /*Resolution*/, stampHeight);
-			numericUpDown9.Value = (decimal)PixelToUnit(crOptions.UnitOfMeasure, 72 /*Resolution*/, watermarkH);
-			numericUpDown10.Value = (decimal)PixelToUnit(crOptions.UnitOfMeasure, 72 /*Resolution*/, watermarkC);
+			numericUpDown9.Value = (decimal)PixelToUnit(crOptions.UnitOfMeasure, 72 /*Resolution*/, lineSpacing);
+			numericUpDown10.Value = (decimal)PixelToUnit(crOptions.UnitOfMeasure, 72 /*Resolution*/, firstLineIndent);
 			
 
             if (range != null)
@@ -749,7 +749,7 @@ namespace TextToPDF
 		{
 			if (!PageWidthChanged)
 			{
-				cmbPageSize.SelectedItem = (object)PDFPageSize.Custom;
+				cmbPageSize.SelectedItem = PDFPageSize.Custom;
 				crOptions.PageWidth = (double)nmPageWidth.Value;
 			}
 		}
@@ -758,7 +758,7 @@ namespace TextToPDF
 		{
 			if (!pageHeightChanged)
 			{
-				cmbPageSize.SelectedItem = (object)PDFPageSize.Custom;
+				cmbPageSize.SelectedItem = PDFPageSize.Custom;
 				crOptions.PageHeight = (double)nmPageHeight.Value;
 			}
 		}

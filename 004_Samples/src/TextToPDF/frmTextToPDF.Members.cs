@@ -141,7 +141,7 @@ namespace TextToPDF
 
 		#region Signature
 
-		private string certicatefile { get { return textBox13.Text; } }
+		private string certificateFile { get { return textBox13.Text; } }
 		private string Reason { get { return textBox15.Text; } }
 		private string ContactInfo { get { return textBox16.Text; } }
 		private string location { get { return textBox17.Text; } }

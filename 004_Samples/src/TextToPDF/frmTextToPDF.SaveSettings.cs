@@ -92,8 +92,7 @@ namespace TextToPDF {
 				element2.AppendChild(text1);
 				element1.AppendChild(element2);
 				element2 = doc.CreateElement("ViewerPreferences");
-				foreach (Object item2 in clbViewerPreferences.CheckedItems) {
-					Object item = item2;
+				foreach (Object item in clbViewerPreferences.CheckedItems) {
 					element3 = doc.CreateElement("Item");
 					element3.SetAttribute("Name", item.ToString());
 					element2.AppendChild(element3);
@@ -148,8 +147,7 @@ namespace TextToPDF {
 				element2.AppendChild(text1);
 				element1.AppendChild(element2);
 				element2 = doc.CreateElement("CriptoOptions");
-				foreach (Object item2 in clbCriptoOptions.CheckedItems) {
-					Object item = item2;
+				foreach (Object item in clbCriptoOptions.CheckedItems) {
 					element3 = doc.CreateElement("Item");
 					element3.SetAttribute("Name", item.ToString());
 					element2.AppendChild(element3);
@@ -437,8 +435,7 @@ namespace TextToPDF {
 				element2.AppendChild(text1);
 				element1.AppendChild(element2);
 				element2 = doc.CreateElement("Flags");
-				foreach (Object item2 in clbStampFlags.CheckedItems) {
-					Object item = item2;
+				foreach (Object item in clbStampFlags.CheckedItems) {
 					element3 = doc.CreateElement("Item");
 					element3.SetAttribute("FlagName", item.ToString());
 					element2.AppendChild(element3);
