@@ -32,7 +32,7 @@ namespace Tests
             return site;
         }
 
-        // Answers every dialog as PLAN.md "Tests" says, printing what it said; a question ("run the demo now?",
+        // Answers every dialog, printing what it said; a question ("run the demo now?",
         // "fill a feedback form?") gets No.
         const string AnswerDialogs = @"
 using System.Reflection;
